@@ -1,0 +1,13 @@
+namespace DocumentGenerator
+{
+    /// <summary>
+    /// Stub formatter that always reports success without producing output.
+    /// </summary>
+    public class AgentCoupon : Formatter
+    {
+        public override bool FormatFile()
+        {
+            return true;
+        }
+    }
+}

@@ -1,0 +1,91 @@
+using System;
+using System.Text;
+using iTextSharp.text;
+using System.IO;
+
+namespace DocumentGenerator
+{
+    /// <summary>
+    /// Writes an RTF file through iTextSharp's RtfWriter2, using the settings already placed in
+    /// Setting.
+    /// </summary>
+    class ConvertToRTF : DocumentConversion
+    {
+        public override bool ConvertDocument(byte[] FileText, string FileName)
+        {
+            SaveFile objSave;
+            string outputFilePath,fileType,newInputFileName;
+            string strPath;
+            Document document;
+            try
+            {
+                objSave = new SaveFile();
+                // Get Output File path.
+                outputFilePath = objSave.GetOutputFilePath(FileName);
+                // fileType is the part of the file name before the first '-', or the whole name if
+                // there is no dash. Substring(0) leaves the string unchanged.
+                fileType = FileName.Split('-')[0].Substring(0);
+                // Convert BYTE to STRING
+                // Set new line character for each OS
+
+                strPath = System.Text.Encoding.UTF8.GetString(FileText);
+                // CRLF is turned into CR before splitting on CR, so a CRLF file gives one entry
+                // per line. LF-only input is not split at all.
+                strPath = strPath.Replace("\r\n", "\r");
+                string[] lines = strPath.Split('\r');
+
+                Setting.OutputFileName = outputFilePath;
+                document = new Document();
+
+
+                if (Setting.OutputFileFormat == EnumDocumentConverter.FileFormat.RTF)
+                {
+                    // A writer is attached only for the RTF format. For any other format the
+                    // document has no writer, so no output file is produced.
+                    iTextSharp.text.rtf.RtfWriter2.GetInstance(document, new FileStream(outputFilePath, FileMode.Create));
+                }
+
+                document.Open();
+                FormatDocument(lines, document, fileType);
+                document.Close();
+                return true;
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+        /// <summary>
+        /// Writes to TEMP.RTF in the settings folder, overwriting any earlier file;
+        /// OutputFileContent is not assigned.
+        /// </summary>
+        public override bool ConvertDocument(byte[] FileData, string FileName, ref byte[] OutputFileContent)
+        {
+            Controller objController = new Controller();
+            //Recognize input file type 
+            EnumDocumentConverter.Doctype docType = objController.GetUnconvertedFileType(FileData);
+
+            //Assign recognized input file type as Setting.OutputFileType
+            Setting.OutputFileType = docType;
+            
+            if (File.Exists(Setting.SettingPath + "\\" + "TEMP.RTF"))
+            {
+                File.Delete(Setting.SettingPath + "\\" + "TEMP.RTF");
+            }
+            string outputFilePath = Setting.SettingPath + "\\TEMP.RTF";
+            string strPath = Encoding.UTF8.GetString(FileData);
+            // Here lines are split on LF, unlike the other overload, which splits on CR.
+            strPath = strPath.Replace("\r\n", "\n");
+            string[] lines = strPath.Split('\n');
+            Document document = new Document();
+            iTextSharp.text.rtf.RtfWriter2.GetInstance(document, new FileStream(outputFilePath, FileMode.Create, System.IO.FileAccess.ReadWrite));
+            document.Open();
+            UnconvertedFormatDocument(lines, document, "");
+            document.Close();
+           
+            return true;
+        }
+    }
+
+}

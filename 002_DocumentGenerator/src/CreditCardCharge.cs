@@ -1,0 +1,14 @@
+namespace DocumentGenerator
+{
+    /// <summary>
+    /// Only overrides FormatFile, which returns true.
+    /// </summary>
+    public class CreditCardCharge : Formatter
+    {
+        public override bool FormatFile()
+        {
+            return true;
+
+        }
+    }
+}

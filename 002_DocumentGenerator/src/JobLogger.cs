@@ -1,0 +1,241 @@
+using System;
+using System.IO;
+using System.Threading;
+
+
+namespace DocumentGenerator
+{
+   public class JobLogger
+    {
+        public bool LogJobs(string InputFile, string OutputFile, string Exception)
+        { 
+            //Wait for 1000 miliseconds fro 2 files to come different times
+            Thread.Sleep(1000);
+            FileInfo file = new FileInfo(Setting.LogDirectory + "//Job.log");
+            int JobNumber = 1;
+            string ReadRecord = "";
+
+            if (file.Exists)
+            {
+                StreamReader sr = null;
+                sr = new StreamReader(Setting.LogDirectory + "//Job.log");
+                ReadRecord = sr.ReadToEnd();
+                sr.Close();
+            }
+            if (ReadRecord.Length > 0)
+            {
+                // New records are prepended, so the first four characters hold the highest job
+                // number. After 9999 the number grows to five digits, and the next read would take
+                // only the first four.
+                JobNumber = Convert.ToInt32(ReadRecord.Substring(0, 4)) + 1;
+            }
+            // Opening without append truncates the file; the old contents are written back after
+            // the new record.
+            StreamWriter SWFile = new StreamWriter(Setting.LogDirectory + "//Job.log"); 
+            try
+            {
+                string NewRecord = GetLogData(JobNumber, InputFile,Exception,OutputFile);
+                SWFile.Write(NewRecord + ReadRecord);
+            }
+            catch { }
+            finally
+            {
+                SWFile.Close();
+            }
+            return true;
+        }
+
+       //Supplmentary
+       public bool LogJobs(string InputFile, string ActionPerformed)
+       {
+           //Wait for 1000 miliseconds fro 2 files to come different times
+           Thread.Sleep(1000);
+           FileInfo file = new FileInfo(Setting.LogDirectory + "//Unconvertedjob.log");
+           int JobNumber = 1;
+           string ReadRecord = "";
+
+           if (file.Exists)
+           {
+               StreamReader sr = null;
+               sr = new StreamReader(Setting.LogDirectory + "//Unconvertedjob.log");
+               ReadRecord = sr.ReadToEnd();
+               sr.Close();
+           }
+           if (ReadRecord.Length > 0)
+           {
+               JobNumber = Convert.ToInt32(ReadRecord.Substring(0, 4)) + 1;
+           }
+           StreamWriter SWFile = new StreamWriter(Setting.LogDirectory + "//Unconvertedjob.log");
+           try
+           {
+               string NewRecord = GetUnconvertedLogData(JobNumber, InputFile , ActionPerformed );
+               SWFile.Write(NewRecord + ReadRecord);
+           }
+           catch { }
+           finally
+           {
+               SWFile.Close();
+           }
+           return true;
+       }
+       private String GetUnconvertedLogData(int JobNumber, String InputFile, string ActionPerformed)
+        {
+            try
+            {
+                string LogData = JobNumber.ToString();
+                // The job number is padded to four characters; for example, 7 becomes "7" followed
+                // by three spaces.
+                for (int k = 0; k < 4 - JobNumber.ToString().Length; k++)
+                {
+                    LogData += " ";
+                }
+                LogData += " ";
+                if (InputFile.Length > 30)
+                {
+                    InputFile = InputFile.Substring(0, 30);
+                }
+                LogData += InputFile;
+                // The padding is always 30 spaces whatever the file name length, so the columns in
+                // this log do not line up.
+                for (int i = 0; i < 30; i++)
+                {
+                    LogData += " ";
+                }
+                LogData += " ";
+                LogData += " ";
+                LogData += ActionPerformed;
+                LogData += " ";
+                LogData += " ";
+                LogData += " ";
+                LogData += " ";
+                LogData += GetDateTime();
+                LogData += " ";
+                LogData += "\r\n";
+                return LogData;
+            }
+            catch (Exception ex)
+            {
+                // On failure the exception message is written as the record in place of formatted
+                // data.
+                return ex.Message;
+            }
+        }
+        private String GetLogData(int JobNumber, String InputFile,string Exception,string OutputFile)
+        {
+            try
+            {
+                string LogData = JobNumber.ToString();
+                for (int k = 0; k < 4 - JobNumber.ToString().Length; k++)
+                {
+                    LogData += " ";
+                }
+                LogData += " ";
+                LogData += GetDateTime();
+                LogData += " ";
+                string[] parts;
+                parts = InputFile.Split('\\');
+                // Only the file name after the last '\\' is logged, cut to 30 characters and
+                // padded to 31.
+                string FileName = parts[InputFile.Split('\\').Length - 1];
+                if (FileName.Length > 30)
+                {
+                    FileName = FileName.Substring(0, 30);
+                }
+                LogData += FileName;
+                for (int i = 0; i <= 29 - FileName.Length; i++)
+                {
+                    LogData += " ";
+                }
+                LogData += " ";
+                // An error text of one character or less counts as success.
+                if (Exception.Length > 1)
+                {
+                    LogData += "Exception ";
+                }
+                else
+                {
+                    LogData += "File Saved";
+                }
+                LogData += "      ";
+                LogData += Exception;
+                // The error column is padded to 200 characters; longer text pushes later columns
+                // to the right.
+                for (int i = 0; i < 200 - Exception.Length; i++)
+                {
+                    LogData += " ";
+                }
+                LogData += " ";
+                LogData += OutputFile;
+                // The output path is padded to 195 characters.
+                for (int i = 0; i <= 194 - OutputFile.Length; i++)
+                {
+                    LogData += " ";
+                }
+                LogData += "\r\n";
+                return LogData;
+            }
+            catch (Exception ex)
+            {
+                return ex.Message;
+            }
+        }
+        private string GetDateTime()
+        {
+            string DateTimeStr = string.Empty;
+            // This builds a yyyyMMddHHmmss stamp, for example 20240305091502. DateTime.Now is read
+            // separately for each part, so a boundary crossed during the call can mix values.
+            DateTimeStr = Convert.ToString(System.DateTime.Now.Year);
+            //Log allways uses 2DIGITS for the month. hence to bring 2 digit
+            //for the month if the month does not return 2 digit numbers.
+            if (Convert.ToString(System.DateTime.Now.Month).Length < 2)
+            {
+                DateTimeStr = DateTimeStr + "0" + Convert.ToString(System.DateTime.Now.Month);
+            }
+            else
+            {
+                DateTimeStr = DateTimeStr + Convert.ToString(System.DateTime.Now.Month);
+            }
+            //Log allways uses 2DIGITS for the day. hence to bring 2 digit
+            //for the day if the day does not return 2 digit numbers.
+            if (Convert.ToString(System.DateTime.Now.Day).Length < 2)
+            {
+                DateTimeStr = DateTimeStr + "0" + Convert.ToString(System.DateTime.Now.Day);
+            }
+            else
+            {
+                DateTimeStr = DateTimeStr + Convert.ToString(System.DateTime.Now.Day);
+            }
+            //Log allways uses 2DIGITS for the Hour. hence to bring 2 digit
+            //for the Hour if the Hour does not return 2 digit numbers.
+            if (Convert.ToString(System.DateTime.Now.Hour).Length < 2)
+            {
+                DateTimeStr = DateTimeStr + "0" + Convert.ToString(System.DateTime.Now.Hour);
+            }
+            else
+            {
+                DateTimeStr = DateTimeStr + Convert.ToString(System.DateTime.Now.Hour);
+            }
+            //Log allways uses 2DIGITS for the minute. hence to bring 2 digit
+            //for the minute if the day does not return 2 digit numbers.
+            if (Convert.ToString(System.DateTime.Now.Minute).Length < 2)
+            {
+                DateTimeStr = DateTimeStr + "0" + Convert.ToString(System.DateTime.Now.Minute);
+            }
+            else
+            {
+                DateTimeStr = DateTimeStr + Convert.ToString(System.DateTime.Now.Minute);
+            }
+            //Log allways uses 2DIGITS for the seconds. hence to bring 2 digit
+            //for the seconds if the day does not return 2 digit numbers.
+            if (Convert.ToString(System.DateTime.Now.Second).Length < 2)
+            {
+                DateTimeStr = DateTimeStr + "0" + Convert.ToString(System.DateTime.Now.Second);
+            }
+            else
+            {
+                DateTimeStr = DateTimeStr + Convert.ToString(System.DateTime.Now.Second);
+            }
+            return DateTimeStr;
+        }
+    }
+}
