@@ -438,10 +438,10 @@ namespace DocumentConverter
                     //Handling data is inline configured.
                     if (Setting.UnconvertedEmail == "Inline")
                     {
-                        // Inline mail reads TEMP.txt whatever format is chosen, matching the TXT
+                        // Inline mail reads TEMP.TXT whatever format is chosen, matching the TXT
                         // conversion ConvertFIle does for this mode. If the file is missing, the
                         // body stays empty.
-                        loc = Setting.SettingPath + @"\TEMP.txt";
+                        loc = Setting.SettingPath + @"\TEMP.TXT";
                         FileInfo fileInfo = new FileInfo(loc);
 
                         if (fileInfo.Exists)
@@ -609,7 +609,7 @@ namespace DocumentConverter
                   process.StartInfo.FileName = acroRedInfo.FullName.ToString();
                   // AcroRd32 /p prints the file. The printer name comes from the PrinterSettings
                   // of the form's printDialog1 field.
-                  process.StartInfo.Arguments = @"/p" + "\"" + printFilePath + "\"" + " " + "\"" + printerName;
+                  process.StartInfo.Arguments = @"/p" + "\"" + printFilePath + "\"" + " " + "\"" + printerName + "\"";
                   process.StartInfo.CreateNoWindow = false;
                   process.StartInfo.WindowStyle = ProcessWindowStyle.Normal;
                   process.StartInfo.ErrorDialog = false;

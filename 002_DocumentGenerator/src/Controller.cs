@@ -35,6 +35,7 @@ namespace DocumentGenerator
                 // and a file name to be built for it.
                 if (FileName.Length > 0)
                 {
+                    Setting.OutputFileFormat = Setting.General;
                     DocumentConversion converter = ConversionFactory.GetInstance(Setting.General) as DocumentConversion;
                     converter.ConvertDocument(FileData, FileName);
                 }

@@ -297,7 +297,7 @@ namespace DocumentGenerator
                             document.Add(new Paragraph(phraseCondContract));
                             document.Add(new Paragraph(" "));
 
-                            iTextSharp.text.Font noram = FontFactory.GetFont("COURIER", 10f, iTextSharp.text.Font.UNDERLINE, new iTextSharp.text.Color(0, 0, 255));
+                            iTextSharp.text.Font noram = FontFactory.GetFont("COURIER", 10f, iTextSharp.text.Font.UNDERLINE, new iTextSharp.text.BaseColor(0, 0, 255));
                             Anchor anchorURL = new Anchor(Setting.URL, noram);
                             anchorURL.Reference = Setting.URL;
                             document.Add(anchorURL);
@@ -589,7 +589,7 @@ namespace DocumentGenerator
                             // Setting.ViewTrip are replaced with the record locator and last name;
                             // a "]" is then added to both the shown text and the link target.
                             string ViewTrip = Setting.ViewTrip.Replace("[PNR Record Locator]", Setting.UnconvertedRloc.ToString()).Replace("[Last Name]", Setting.UnconvertedLastName.ToString());
-                            iTextSharp.text.Font noram = FontFactory.GetFont("COURIER", 10f, iTextSharp.text.Font.UNDERLINE, new iTextSharp.text.Color(0, 0, 255));
+                            iTextSharp.text.Font noram = FontFactory.GetFont("COURIER", 10f, iTextSharp.text.Font.UNDERLINE, new iTextSharp.text.BaseColor(0, 0, 255));
                             Anchor anchorViewTrip = new Anchor(ViewTrip + "]", noram);
                             anchorViewTrip.Reference = ViewTrip + "]";
                             document.Add(anchorViewTrip);
@@ -612,7 +612,7 @@ namespace DocumentGenerator
                             Phrase phraseCondContract = new Phrase("IATA Conditions of Contract and Other Important Notices.", new iTextSharp.text.Font(iTextSharp.text.Font.NORMAL, 10f, iTextSharp.text.Font.NORMAL));
                             document.Add(new Paragraph(phraseCondContract));
                             document.Add(new Paragraph(" "));
-                            iTextSharp.text.Font noram = FontFactory.GetFont("COURIER", 10f, iTextSharp.text.Font.UNDERLINE, new iTextSharp.text.Color(0, 0, 255));
+                            iTextSharp.text.Font noram = FontFactory.GetFont("COURIER", 10f, iTextSharp.text.Font.UNDERLINE, new iTextSharp.text.BaseColor(0, 0, 255));
                             Anchor anchorURL = new Anchor(Setting.URL, noram);
                             anchorURL.Reference = Setting.URL;
                             document.Add(anchorURL);

@@ -60,9 +60,8 @@ namespace DocumentGenerator
                         {
                             if (Text.Length > 0)
                             {
-                                // Supplied text is encoded as UTF-16 (UnicodeEncoding), while the
-                                // converters decode input as UTF-8.
-                                Retval = GenerateDocument(FileName, (new UnicodeEncoding()).GetBytes(Text), "");
+                                // Supplied text is encoded as UTF-8, as the converters decode it.
+                                Retval = GenerateDocument(FileName, (new UTF8Encoding()).GetBytes(Text), "");
                             }
                             else
                             {
@@ -88,6 +87,7 @@ namespace DocumentGenerator
             }
             catch (Exception Ex)
             {
+                Retval = false;
                 // LogError is reset to false before each single-file run; when it is still false,
                 // the error is written to both the exception log and the job log.
                 if (Setting.LogError == false)
@@ -106,8 +106,6 @@ namespace DocumentGenerator
                     }
                 }
             }
-            // After an exception, Retval keeps its last assigned value, so this can return true
-            // even though the run failed.
             return  Retval;
         }
 

@@ -133,10 +133,10 @@ namespace DocumentGenerator
                 LogData += GetDateTime();
                 LogData += " ";
                 string[] parts;
-                parts = InputFile.Split('\\');
-                // Only the file name after the last '\\' is logged, cut to 30 characters and
+                parts = InputFile.Split('\\', '/');
+                // Only the file name after the last '\\' or '/' is logged, cut to 30 characters and
                 // padded to 31.
-                string FileName = parts[InputFile.Split('\\').Length - 1];
+                string FileName = parts[InputFile.Split('\\', '/').Length - 1];
                 if (FileName.Length > 30)
                 {
                     FileName = FileName.Substring(0, 30);
