@@ -800,7 +800,9 @@ namespace DocumentConverter
 
                 if (fileInfotoBeMoved != null)
                 {
-                    fileInfotoBeMoved.MoveTo(DestinationPath + "\\" + fileInfotoBeMoved.Name);
+                    // Mono's MONO_IOMAP does not map the target of a move, so its separators are
+                    // made the system's own here.
+                    fileInfotoBeMoved.MoveTo((DestinationPath + "\\" + fileInfotoBeMoved.Name).Replace('\\', Path.DirectorySeparatorChar));
                 }
             }
             catch
