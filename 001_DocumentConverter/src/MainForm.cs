@@ -24,6 +24,7 @@ namespace DocumentConverter
             Controls.Add(menu);
             MainMenuStrip = menu;
             Text = "Document Converter";
+            ClientSize = new System.Drawing.Size(480, 160);
             scanTimer.Tick += delegate { ScanInputDirectory(); };
             scanTimer.Interval = Convert.ToInt32(Setting.DCDirectoryScanFrequency) * 1000;
             scanTimer.Start();
