@@ -28,10 +28,7 @@ namespace DocumentConverter.Tests
             Environment.CurrentDirectory = folder;
             Setting.SettingPath = folder;
             Setting.GetSetting();
-            foreach (string sub in new string[] { Setting.InputDCDirectory, Setting.OutputDirectory, Setting.InputDirectory, Setting.LogDirectory, Setting.UnconverterMIRDirectory })
-            {
-                Directory.CreateDirectory(sub);
-            }
+            Program.CreateFolders();
             return folder;
         }
 

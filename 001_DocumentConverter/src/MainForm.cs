@@ -26,8 +26,7 @@ namespace DocumentConverter
             Text = "Document Converter";
             ClientSize = new System.Drawing.Size(480, 160);
             scanTimer.Tick += delegate { ScanInputDirectory(); };
-            scanTimer.Interval = Convert.ToInt32(Setting.DCDirectoryScanFrequency) * 1000;
-            scanTimer.Start();
+            StartScanTimer();
         }
 
         /// <summary>
@@ -54,8 +53,15 @@ namespace DocumentConverter
             {
                 ShowUnconvertedWindow();
             }
-            // The frequency is read again at every scan, so a change saved in the settings dialog
-            // takes effect from the next one.
+            StartScanTimer();
+        }
+
+        /// <summary>
+        /// The frequency is read again at every start, so a change saved in the settings dialog
+        /// takes effect from the next scan.
+        /// </summary>
+        private void StartScanTimer()
+        {
             scanTimer.Interval = Convert.ToInt32(Setting.DCDirectoryScanFrequency) * 1000;
             scanTimer.Start();
         }

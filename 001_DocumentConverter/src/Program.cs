@@ -5,7 +5,7 @@ using DocumentGenerator;
 
 namespace DocumentConverter
 {
-    static class Program
+    public static class Program
     {
         /// <summary>
         /// With one argument, converts that MIR file and exits 0 when it was converted, else 1,
@@ -18,10 +18,7 @@ namespace DocumentConverter
             // The settings files lie next to the exe.
             Setting.SettingPath = Application.StartupPath;
             Setting.GetSetting();
-            foreach (string folder in new string[] { Setting.InputDCDirectory, Setting.OutputDirectory, Setting.InputDirectory, Setting.LogDirectory, Setting.UnconverterMIRDirectory })
-            {
-                Directory.CreateDirectory(folder);
-            }
+            CreateFolders();
             ApplicationLogger logger = new ApplicationLogger();
             logger.LogStartApplication();
             if (args.Length == 1)
@@ -35,6 +32,18 @@ namespace DocumentConverter
             }
             logger.LogEndApplication();
             return exitCode;
+        }
+
+        /// <summary>
+        /// Creates each configured folder that is missing: input, output, archive, log and
+        /// unconverted.
+        /// </summary>
+        public static void CreateFolders()
+        {
+            foreach (string folder in new string[] { Setting.InputDCDirectory, Setting.OutputDirectory, Setting.InputDirectory, Setting.LogDirectory, Setting.UnconverterMIRDirectory })
+            {
+                Directory.CreateDirectory(folder);
+            }
         }
     }
 }
