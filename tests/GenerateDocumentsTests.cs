@@ -127,6 +127,19 @@ namespace DocumentConverter.Tests
             string following = WriteMir("Following.MIR", "REFUND NOTICE", "AIRLINE         AF", "", "WHITE/DAVID MR", "",
                 "TICKET NUMBER   057 5678901234", "CONJUNCTION     0575678901235 ", "", "");
             Assert.Matches(@"^RN-0575678901234-901-AF-WHITE DAVID-\d{14}\.TXT$", Path.GetFileName(Convert(following, "REFUNDNOTICE")));
+
+            // A two-digit suffix that ends the field.
+            Setting.TicketNumber = "17,17,5";
+            Setting.RefundNoticeSetSetting();
+            Directory.Delete(Setting.OutputDirectory, true);
+            string twoDigits = WriteMir("TwoDigits.MIR", "REFUND NOTICE", "AIRLINE         AF", "", "WHITE/DAVID MR", "",
+                "TICKET NUMBER   057 5678901234-35", "", "", "");
+            Assert.Matches(@"^RN-0575678901234-35-AF-WHITE DAVID-\d{14}\.TXT$", Path.GetFileName(Convert(twoDigits, "REFUNDNOTICE")));
+
+            // An exchange authorization whose ticket is eleven characters, and the next one on the following line.
+            string exchange = WriteMir("Exchange.MIR", "TRAVEL AGENCY LONDON", "ISSUED 12DEC", "", "EXCHANGE AUTHORIZATION                    99999992    Y",
+                "NAME OF PASSENGER", "GREEN/ANNA MS", "", "TICKET NUMBER   220 45678901  ", "NEW TICKET      22045678902   ", "EXCHANGE VALUE  EUR 120.00");
+            Assert.Matches(@"^EX-22045678901-902-GREEN ANNA-\d{14}\.RTF$", Path.GetFileName(Convert(exchange, "EXCHANGEAUTHORIZATION")));
         }
 
         [Fact]
@@ -174,6 +187,28 @@ namespace DocumentConverter.Tests
         }
 
         [Fact]
+        public void JobNumbersGoOnPastFourDigitsAndPastARecordThatCouldNotBeFormatted()
+        {
+            TestFolder.Create();
+            foreach (string name in new[] { "Job.log", "Unconvertedjob.log" })
+            {
+                string log = Path.Combine(Setting.LogDirectory, name);
+                File.WriteAllText(log, "10000 earlier record\r\n");
+                if (name == "Job.log")
+                {
+                    new JobLogger().LogJobs(null, "", "");
+                    new JobLogger().LogJobs("AgentCoupon.MIR", "", "");
+                }
+                else
+                {
+                    new JobLogger().LogJobs(null, "Save");
+                    new JobLogger().LogJobs("Refund.MIR", "Save");
+                }
+                Assert.StartsWith("10002 ", File.ReadAllText(log));
+            }
+        }
+
+        [Fact]
         public void BatchConvertsTheInputDirectoryAndStopsAtTheFirstFailure()
         {
             TestFolder.Create();
@@ -213,14 +248,16 @@ namespace DocumentConverter.Tests
             Setting.AgentCoupon = EnumDocumentConverter.FileFormat.RTF;
             Setting.DCDirectoryScanFrequency = "30";
             Setting.ViewTrip = "https://example.test/?pnr=[PNR Record Locator]&name=[Last Name]";
+            Setting.URL = "https://example.test/notice?lang=en&type=e-ticket";
             Assert.True(Setting.SetSetting());
-            Setting.OutputDirectory = Setting.ViewTrip = Setting.DCDirectoryScanFrequency = "";
+            Setting.OutputDirectory = Setting.ViewTrip = Setting.URL = Setting.DCDirectoryScanFrequency = "";
             Setting.AgentCoupon = EnumDocumentConverter.FileFormat.PDF;
             Assert.True(Setting.GetSetting());
             Assert.Equal("Documents", Setting.OutputDirectory);
             Assert.Equal(EnumDocumentConverter.FileFormat.RTF, Setting.AgentCoupon);
             Assert.Equal("30", Setting.DCDirectoryScanFrequency);
             Assert.Equal("https://example.test/?pnr=[PNR Record Locator]&name=[Last Name]", Setting.ViewTrip);
+            Assert.Equal("https://example.test/notice?lang=en&type=e-ticket", Setting.URL);
 
             Setting.TicketNumber = "1,2,3";
             Setting.AirlineCode = "4,5,6";

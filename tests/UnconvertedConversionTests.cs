@@ -26,7 +26,7 @@ namespace DocumentConverter.Tests
             ((DocumentConversion)ConversionFactory.GetInstance(format)).ConvertDocument(text, "", ref output);
             string converted = TestFolder.ReadOutput(temp);
             Assert.Contains("AMOUNT RETURNED EUR 250.00", converted);
-            Assert.Contains("https://www.viewtrip.com/?pnr=ABC123&name=WHITE]", converted);
+            Assert.Contains("https://www.viewtrip.com/?pnr=ABC123&name=WHITE", converted);
             Assert.Contains(Setting.URL, converted);
 
             Setting.UnconvertedViewTrip = Setting.UnconvertedURL = "false";
@@ -35,6 +35,12 @@ namespace DocumentConverter.Tests
             Assert.Contains("AMOUNT RETURNED EUR 250.00", converted);
             Assert.DoesNotContain("viewtrip", converted);
             Assert.DoesNotContain(Setting.URL, converted);
+
+            // Lines separated by CR LF are lines as well.
+            ((DocumentConversion)ConversionFactory.GetInstance(format)).ConvertDocument(Encoding.ASCII.GetBytes(Encoding.ASCII.GetString(text).Replace("\n", "\r\n")), "", ref output);
+            converted = TestFolder.ReadOutput(temp);
+            Assert.Contains("AMOUNT RETURNED EUR 250.00", converted);
+            Assert.DoesNotContain("AF\rWHITE", converted);
         }
     }
 }

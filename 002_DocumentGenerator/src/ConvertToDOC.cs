@@ -100,7 +100,7 @@ namespace DocumentGenerator
                 //Convert the compressed file to string.
                 string text;
                 text = Encoding.UTF8.GetString(FileText);
-                text = text.Replace("\r\n", "\r");
+                text = text.Replace("\r\n", "\n");
                 //Split the input string using '\n' and add it to the array list.
                 string[] strLines = text.Split('\n');
 

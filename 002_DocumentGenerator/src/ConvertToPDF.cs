@@ -112,13 +112,12 @@ namespace DocumentGenerator
 
                 //Convert the compressed file to string.
                 string text;
-                // Unlike the file-saving overload, this one splits on '\n'. After the "\r\n"
-                // replacement, only bare '\n' line breaks survive, so CRLF input becomes a single
-                // line.
+                // Unlike the file-saving overload, this one splits on '\n', so "\r\n" is first
+                // made '\n'.
                 text = Encoding.UTF8.GetString(FileText);
 
-                //To remove the double '\n' characters at end of the each line. replace the '\r\n' with '\r'
-                text = text.Replace("\r\n", "\r");
+                //To remove the double '\n' characters at end of the each line. replace the '\r\n' with '\n'
+                text = text.Replace("\r\n", "\n");
 
                 //Split the input string using '\n' and add it to the array list.
                 string[] strLines = text.Split('\n');

@@ -125,8 +125,8 @@ namespace DocumentGenerator
                 //Convert the compressed file to string.
                 text = Encoding.UTF8.GetString(FileText);
 
-                //To remove the double '\n' characters at end of the each line. replace the '\r\n' with '\r'
-                text = text.Replace("\r\n", "\r");
+                //To remove the double '\n' characters at end of the each line. replace the '\r\n' with '\n'
+                text = text.Replace("\r\n", "\n");
 
                 //Split the input string using '\n' and add it to the array list.
                 string[] strLines = text.Split('\n');
@@ -158,7 +158,7 @@ namespace DocumentGenerator
                         // The ViewTrip URL template has its [PNR Record Locator] and [Last Name]
                         // placeholders filled from the current record.
                         String URLWithValues = Setting.ViewTrip.Replace("[PNR Record Locator]", Setting.UnconvertedRloc.ToString()).Replace("[Last Name]", Setting.UnconvertedLastName.ToString());
-                        TxtFile.Write(URLWithValues + "]");
+                        TxtFile.Write(URLWithValues);
 
                     }
                     // When both flags are on, the ViewTrip notice is written first and the IATA

@@ -75,6 +75,7 @@ namespace DocumentGenerator
                 UnProtectedFileStream = new System.IO.FileStream(Setting.SettingPath + "\\FileName.xml", System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite);
                 filenameSettings = new System.Xml.XmlDocument();
                 filenameSettings.Load(UnProtectedFileStream);
+                UnProtectedFileStream.Close();
                 // Only children of top-level nodes are checked; the first top-level node that
                 // yields any text stops the search.
                 foreach (System.Xml.XmlNode node in filenameSettings.ChildNodes)
@@ -198,8 +199,10 @@ namespace DocumentGenerator
                             {
                                 if (Setting.OutputFileType == EnumDocumentConverter.Doctype.ExchangeAuthorization)
                                 {
+                                    // SecondFile may be cut to ten characters above, so the
+                                    // eleven-character form is read from its line again.
                                     if (FirstFile.Trim().Length == 11)
-                                        ConjuctionNumber += SecondFile.Substring(StartIndex, Length).Trim().Substring(8, 3);
+                                        ConjuctionNumber += InputFile.Split('\r')[LineNumber + Count].Substring(StartIndex, Length).Trim().Substring(8, 3);
                                     else
                                         ConjuctionNumber += SecondFile.Trim().Substring(7, 3);
                                 }
@@ -228,9 +231,8 @@ namespace DocumentGenerator
                     }
                     else if (ConjuctionNumber != "")
                     {
-                        // Only the last three characters are kept, so ConjuctionNumber must hold
-                        // at least three here or Substring throws.
-                        FirstFile = FirstFile + "-" + ConjuctionNumber.Substring(ConjuctionNumber.Length - 3, 3).Trim();
+                        // At most the last three characters are kept.
+                        FirstFile = FirstFile + "-" + ConjuctionNumber.Substring(Math.Max(0, ConjuctionNumber.Length - 3)).Trim();
                     }
 
 

@@ -45,6 +45,7 @@ namespace DocumentGenerator
                 XmlDocument xdoc = new XmlDocument();
                 xdoc.XmlResolver = null;
                 xdoc.Load(file);
+                file.Close();
                 //Get values from Formatter.xml file
                 foreach (XmlNode node in xdoc.ChildNodes)
                 {
@@ -369,6 +370,7 @@ namespace DocumentGenerator
                 XmlDocument xdoc = new XmlDocument();
                 xdoc.XmlResolver = null;
                 xdoc.Load(file);
+                file.Close();
                 //Get values from Formatter.xml file
                 foreach (XmlNode node in xdoc.ChildNodes)
                 {
@@ -586,12 +588,12 @@ namespace DocumentGenerator
                             document.Add(new Paragraph(" "));
 
                             // The placeholders "[PNR Record Locator]" and "[Last Name]" in
-                            // Setting.ViewTrip are replaced with the record locator and last name;
-                            // a "]" is then added to both the shown text and the link target.
+                            // Setting.ViewTrip are replaced with the record locator and last name,
+                            // for both the shown text and the link target.
                             string ViewTrip = Setting.ViewTrip.Replace("[PNR Record Locator]", Setting.UnconvertedRloc.ToString()).Replace("[Last Name]", Setting.UnconvertedLastName.ToString());
                             iTextSharp.text.Font noram = FontFactory.GetFont("COURIER", 10f, iTextSharp.text.Font.UNDERLINE, new iTextSharp.text.BaseColor(0, 0, 255));
-                            Anchor anchorViewTrip = new Anchor(ViewTrip + "]", noram);
-                            anchorViewTrip.Reference = ViewTrip + "]";
+                            Anchor anchorViewTrip = new Anchor(ViewTrip, noram);
+                            anchorViewTrip.Reference = ViewTrip;
                             document.Add(anchorViewTrip);
 
                         }

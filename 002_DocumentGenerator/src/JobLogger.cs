@@ -24,10 +24,9 @@ namespace DocumentGenerator
             }
             if (ReadRecord.Length > 0)
             {
-                // New records are prepended, so the first four characters hold the highest job
-                // number. After 9999 the number grows to five digits, and the next read would take
-                // only the first four.
-                JobNumber = Convert.ToInt32(ReadRecord.Substring(0, 4)) + 1;
+                // New records are prepended, so the text before the first space holds the highest
+                // job number, whatever its number of digits.
+                JobNumber = Convert.ToInt32(ReadRecord.Split(' ')[0]) + 1;
             }
             // Opening without append truncates the file; the old contents are written back after
             // the new record.
@@ -63,7 +62,7 @@ namespace DocumentGenerator
            }
            if (ReadRecord.Length > 0)
            {
-               JobNumber = Convert.ToInt32(ReadRecord.Substring(0, 4)) + 1;
+               JobNumber = Convert.ToInt32(ReadRecord.Split(' ')[0]) + 1;
            }
            StreamWriter SWFile = new StreamWriter(Setting.LogDirectory + "//Unconvertedjob.log");
            try
@@ -95,9 +94,8 @@ namespace DocumentGenerator
                     InputFile = InputFile.Substring(0, 30);
                 }
                 LogData += InputFile;
-                // The padding is always 30 spaces whatever the file name length, so the columns in
-                // this log do not line up.
-                for (int i = 0; i < 30; i++)
+                // The name is padded to 30 characters, so the columns in this log line up.
+                for (int i = 0; i < 30 - InputFile.Length; i++)
                 {
                     LogData += " ";
                 }
@@ -115,9 +113,9 @@ namespace DocumentGenerator
             }
             catch (Exception ex)
             {
-                // On failure the exception message is written as the record in place of formatted
-                // data.
-                return ex.Message;
+                // On failure the record holds the job number and the exception message in place
+                // of formatted data, so the next record can still read its number.
+                return JobNumber.ToString().PadRight(4) + " " + ex.Message + "\r\n";
             }
         }
         private String GetLogData(int JobNumber, String InputFile,string Exception,string OutputFile)
@@ -176,7 +174,7 @@ namespace DocumentGenerator
             }
             catch (Exception ex)
             {
-                return ex.Message;
+                return JobNumber.ToString().PadRight(4) + " " + ex.Message + "\r\n";
             }
         }
         private string GetDateTime()

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Security;
 using System.Xml;
 
 namespace DocumentGenerator
@@ -204,14 +205,15 @@ namespace DocumentGenerator
         {
             // Loading Settings file
             FileStream settingsFile;
-            // The stream is never closed. FileShare.ReadWrite lets another writer, such as
-            // SetSetting, open the file while this handle is still held.
+            // FileShare.ReadWrite lets another writer, such as SetSetting, open the file while
+            // this handle is held.
             settingsFile = new FileStream(SettingPath + "\\DocSetting.xml", FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
             XmlDocument DocSetting = new XmlDocument();
             // A null resolver stops external entities and DTDs in the settings file from being
             // fetched while it loads.
             DocSetting.XmlResolver = null;
             DocSetting.Load(settingsFile);
+            settingsFile.Close();
 
             //Get the status of Enable Unconverter window flag 
             XmlNodeList settingUConverterWindowStatus = DocSetting.GetElementsByTagName("EnableUnconvertedWindow");
@@ -355,46 +357,46 @@ namespace DocumentGenerator
                 //Getting Pax Logo Paths
                 docPaxReceiptlogopath = docSetting.SelectSingleNode("/FILEPATH/PaxReceiptLogo");
                 XmlElement docPaxReceiptlogopathValueTag = settingDoc.CreateElement("PaxReceiptLogo");
-                // The value is spliced into InnerXml without escaping. A path containing "&" or
-                // "<" makes the assignment throw XmlException, and the file is not saved.
-                docPaxReceiptlogopathValueTag.InnerXml = "<Value>" + _paxLogo + "</Value>";
+                // Text values are escaped before they are spliced into InnerXml, so a path or URL
+                // containing "&" or "<" is saved as it is.
+                docPaxReceiptlogopathValueTag.InnerXml = "<Value>" + SecurityElement.Escape(_paxLogo) + "</Value>";
                 docSetting.ReplaceChild(docPaxReceiptlogopathValueTag, docPaxReceiptlogopath);
 
                 //Getting Input DC Directory Path
                 docInputDCDirectoryPath = docSetting.SelectSingleNode("/FILEPATH/InputDCDirectory");
                 XmlElement docNewInputDCDirectory = settingDoc.CreateElement("InputDCDirectory");
-                docNewInputDCDirectory.InnerXml = "<Value>" + _inputDCDirectory + "</Value>";
+                docNewInputDCDirectory.InnerXml = "<Value>" + SecurityElement.Escape(_inputDCDirectory) + "</Value>";
                 docSetting.ReplaceChild(docNewInputDCDirectory, docInputDCDirectoryPath);
 
                 //Getting Output Directory Path
                 docOutputDirectoryPath = docSetting.SelectSingleNode("/FILEPATH/OutputDirectory");
                 XmlElement docNewOutputDirectory = settingDoc.CreateElement("OutputDirectory");
-                docNewOutputDirectory.InnerXml = "<Value>" + _outputDirectory + "</Value>";
+                docNewOutputDirectory.InnerXml = "<Value>" + SecurityElement.Escape(_outputDirectory) + "</Value>";
                 docSetting.ReplaceChild(docNewOutputDirectory, docOutputDirectoryPath);
 
 
                 //Getting Input Directory  Path
                 docInputDirectoryPath = docSetting.SelectSingleNode("/FILEPATH/InputDirectory");
                 XmlElement docNewInputDirectory = settingDoc.CreateElement("InputDirectory");
-                docNewInputDirectory.InnerXml = "<Value>" + _inputDirectory + "</Value>";
+                docNewInputDirectory.InnerXml = "<Value>" + SecurityElement.Escape(_inputDirectory) + "</Value>";
                 docSetting.ReplaceChild(docNewInputDirectory, docInputDirectoryPath);
 
                 //Getting Log file  Path
                 docLogDirectoryPath = docSetting.SelectSingleNode("/FILEPATH/LogDirectory");
                 XmlElement docNewLogDirectory = settingDoc.CreateElement("LogDirectory");
-                docNewLogDirectory.InnerXml = "<Value>" + _logDirectory + "</Value>";
+                docNewLogDirectory.InnerXml = "<Value>" + SecurityElement.Escape(_logDirectory) + "</Value>";
                 docSetting.ReplaceChild(docNewLogDirectory, docLogDirectoryPath);
 
                 //Getting Logo  Path
                 docLogoPath = docSetting.SelectSingleNode("/FILEPATH/LogoPath");
                 XmlElement docNewLogoPath = settingDoc.CreateElement("LogoPath");
-                docNewLogoPath.InnerXml = "<Value>" + _logoPath + "</Value>";
+                docNewLogoPath.InnerXml = "<Value>" + SecurityElement.Escape(_logoPath) + "</Value>";
                 docSetting.ReplaceChild(docNewLogoPath, docLogoPath);
 
                 //Getting URL Path
                 docURLPath = docSetting.SelectSingleNode("/FILEPATH/URL");
                 XmlElement docNewURLPath = settingDoc.CreateElement("URL");
-                docNewURLPath.InnerXml = "<Value>" + _URL + "</Value>";
+                docNewURLPath.InnerXml = "<Value>" + SecurityElement.Escape(_URL) + "</Value>";
                 docSetting.ReplaceChild(docNewURLPath, docURLPath);
 
                 //Getting Agent Coupon Format
@@ -426,7 +428,7 @@ namespace DocumentGenerator
                 // Getting Unconverter MIR directory path
                 unconverterMIRDirectoryPath = docSetting.SelectSingleNode("/FILEPATH/UnconverterMIRDirectory");
                 XmlElement docUnconverterMIRFilePath = settingDoc.CreateElement("UnconverterMIRDirectory");
-                docUnconverterMIRFilePath.InnerXml = "<Value>" + __UnconverterMIRDirectory + "</Value>";
+                docUnconverterMIRFilePath.InnerXml = "<Value>" + SecurityElement.Escape(__UnconverterMIRDirectory) + "</Value>";
                 docSetting.ReplaceChild(docUnconverterMIRFilePath, unconverterMIRDirectoryPath);
 
                 // Getting Viewtrip setting
@@ -439,8 +441,6 @@ namespace DocumentGenerator
 
                 //Getting Auditcoupon setting
                 auditCoupon = docSetting.SelectSingleNode("/FILEPATH/AuditCoupon");
-                // The General format is read by GetSetting but never written here, so changes to
-                // General are lost on save.
                 XmlElement newAuditCoupon = settingDoc.CreateElement("AuditCoupon");
                 newAuditCoupon.InnerXml = "<Value>" + _AuditCoupon + "</Value>";
                 docSetting.ReplaceChild(newAuditCoupon, auditCoupon);
@@ -451,10 +451,14 @@ namespace DocumentGenerator
                 newExchangeAuthorization.InnerXml = "<Value>" + _ExchangeAuthorization + "</Value>";
                 docSetting.ReplaceChild(newExchangeAuthorization, exchangeAuthorization);
 
+                //Getting General setting
+                XmlNode nodeGeneral = docSetting.SelectSingleNode("/FILEPATH/General/Value");
+                nodeGeneral.InnerText = _General.ToString();
+
                 //Getting DCDirectoryScanFrequency setting
                 dcDirectoryScanFrequency = docSetting.SelectSingleNode("/FILEPATH/DCDirectoryScanFrequency");
                 XmlElement docDCDirectoryScanFrequency = settingDoc.CreateElement("DCDirectoryScanFrequency");
-                docDCDirectoryScanFrequency.InnerXml = "<Value>" + _DCDirectoryScanFrequency + "</Value>";
+                docDCDirectoryScanFrequency.InnerXml = "<Value>" + SecurityElement.Escape(_DCDirectoryScanFrequency) + "</Value>";
                 docSetting.ReplaceChild(docDCDirectoryScanFrequency, dcDirectoryScanFrequency);
 
                 // Get Unconverter Logo Path
@@ -599,12 +603,13 @@ namespace DocumentGenerator
         {
 
             FileStream settingsFile;
-            // This stream is also left open. It uses the same sharing mode as GetSetting so
-            // RefundNoticeSetSetting can still rewrite the file.
+            // This stream uses the same sharing mode as GetSetting so RefundNoticeSetSetting can
+            // still rewrite the file.
             settingsFile = new FileStream(SettingPath + "\\FileName.xml", FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
             XmlDocument settingDoc = new XmlDocument();
             settingDoc.XmlResolver = null;
             settingDoc.Load(settingsFile);
+            settingsFile.Close();
 
             //Get ticket number  PositionElement
             XmlNode RefundNoticeTicketNumberPosition = settingDoc.SelectSingleNode("DocumentType / RefundNotice / TicketNumber / Position ");
