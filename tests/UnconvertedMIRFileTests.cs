@@ -79,6 +79,15 @@ namespace DocumentConverter.Tests
         }
 
         [Fact]
+        public void EmailInlineWithALogoThatIsMissingStillSendsTheText()
+        {
+            Setting.LogoPath = Path.Combine(Environment.CurrentDirectory, "Logo.png");
+            Find<CheckBox>("chkReqLogo").Checked = true;
+            Click("btnEmail", "PDF", "Inline");
+            Assert.Contains("AMOUNT RETURNED EUR 250.00", SentMail());
+        }
+
+        [Fact]
         public void PrintOfDocGoesThroughWord()
         {
             Click("btnPrint", "DOC", "Attachment");
@@ -96,6 +105,17 @@ namespace DocumentConverter.Tests
                 Thread.Sleep(100);
             }
             Assert.StartsWith("%PDF-", File.ReadAllText(spooled));
+        }
+
+        [Fact]
+        public void PrintOfPdfWithoutTheReaderLeavesTheRecord()
+        {
+            // The reader's path in the registry is read through MONO_REGISTRY_PATH; here it leads to no reader.
+            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Environment.CurrentDirectory);
+            Find<ComboBox>("cmbDocFormat").Text = "PDF";
+            Find<Button>("btnPrint").PerformClick();
+            Assert.True(File.Exists(record));
+            Assert.False(File.Exists(Path.Combine(Setting.LogDirectory, "Unconvertedjob.log")));
         }
     }
 }

@@ -217,9 +217,9 @@ namespace DocumentConverter {
                 txtViewTrip.Text = DocumentGenerator.Setting.ViewTrip.ToString();
                 txtItineraryDirectory.Text = DocumentGenerator.Setting.UnconverterMIRDirectory.ToString();
                 txtScanFrequency.Text = DocumentGenerator.Setting.DCDirectoryScanFrequency;
-                // This runs after the enable logic above, so the stored flag sets the check even
-                // when the box is disabled for an empty logo path.
-                chkPaxLogo.Checked = Convert.ToBoolean(DocumentGenerator.Setting._paxLogo.ToString().Trim());
+                // The stored flag sets the check only when the box is enabled, that is when a logo
+                // path is stored.
+                chkPaxLogo.Checked = chkPaxLogo.Enabled && Convert.ToBoolean(DocumentGenerator.Setting._paxLogo.ToString().Trim());
 
             }
         }

@@ -70,11 +70,11 @@ namespace DocumentConverter
             try
             {              
                 string keyStr = Convert.ToString(@"Software\Clients\Mail");
-                RegistryKey myKey = Registry.LocalMachine.OpenSubKey(keyStr, true);
+                RegistryKey myKey = Registry.LocalMachine.OpenSubKey(keyStr);
 
                 // The Email button is enabled only when at least one mail client subkey is listed
                 // under HKLM\Software\Clients\Mail.
-                if (myKey.GetSubKeyNames().Length < 1)
+                if (myKey == null || myKey.GetSubKeyNames().Length < 1)
                 {
                     btnEmail.Enabled = false;
                 }
@@ -123,6 +123,8 @@ namespace DocumentConverter
                     timer.Interval = 1000;
                     timer.Start();
                     timer.Tick += new EventHandler(UnconvertedMIRFileScanFrequency_Tick);
+                    // The timer stops and is released with the form.
+                    this.Disposed += delegate { timer.Dispose(); };
                 }
             }
             catch (Exception Ex)
@@ -458,11 +460,12 @@ namespace DocumentConverter
                         if (chkReqLogo.Checked)
                         {
                             FileInfo logoInfo = new FileInfo(Setting.LogoPath.ToString());
+                            // A missing logo file leaves the logo out; the mail is sent all the same.
                             if (logoInfo.Exists)
                             {
                                 mapi.AddAttachment(logoInfo.FullName);
-                                mapi.SendMailPopup("", inline.ToString());
                             }
+                            mapi.SendMailPopup("", inline.ToString());
                         }
                         else
                         {
@@ -590,13 +593,13 @@ namespace DocumentConverter
                 string[] subKeyNames;
                 string subKeyName = string.Empty;
 
-                regKey = Registry.LocalMachine.OpenSubKey(keyName, true);
+                regKey = Registry.LocalMachine.OpenSubKey(keyName);
                 subKeyNames = regKey.GetSubKeyNames();
 
               // This takes the first subkey listed under the reader key and reads its
               // Installer\Path value. That path must end with a backslash, because
               // "Reader\AcroRd32.exe" is appended to it directly.
-              subKeyName =   Registry.LocalMachine.OpenSubKey(keyName + "\\" + subKeyNames[0], true).OpenSubKey("Installer",true).GetValue("Path").ToString();
+              subKeyName =   Registry.LocalMachine.OpenSubKey(keyName + "\\" + subKeyNames[0]).OpenSubKey("Installer").GetValue("Path").ToString();
               FileInfo acroRedInfo = new FileInfo(subKeyName.ToString() + @"Reader\AcroRd32.exe");
               if (acroRedInfo.Exists)
               {
@@ -622,7 +625,8 @@ namespace DocumentConverter
                       process.WaitForExit(1000);
                   process.Close();
               }
-              return true;
+              // Without the reader nothing is printed, so the record stays.
+              return acroRedInfo.Exists;
             }
             catch (System.Runtime.InteropServices.COMException ex)
             {
@@ -761,9 +765,6 @@ namespace DocumentConverter
                 // Create the dest Directory if not exist
                 if (destDirectory.Exists)
                 {
-                    // The subfolder is created only when the input directory already existed. On a
-                    // run that has to create the input directory, the subfolder waits for the next
-                    // check.
                     DirectoryInfo UnCoversionDirectory = new DirectoryInfo(Setting.InputDirectory + "//" + "UnconvertedMIRFiles");
                     if (!UnCoversionDirectory.Exists)
                     {
@@ -773,6 +774,7 @@ namespace DocumentConverter
                 else
                 {
                     destDirectory.Create();
+                    destDirectory.CreateSubdirectory("UnconvertedMIRFiles");
                 }
                 return true;
             }
@@ -784,7 +786,8 @@ namespace DocumentConverter
         }
         private bool MoveFile(string DestinationPath, string UnconvertedFileName)
         {           
-            // Any exception is swallowed, and true is returned in every case.
+            // A failed move is passed on to the caller, which shows it and leaves the record
+            // unlogged and on screen.
             try
             {
                 FileInfo fileInfotoBeMoved = new FileInfo(UnconvertedFileName);
@@ -807,7 +810,7 @@ namespace DocumentConverter
             }
             catch
             {
-                // Ignore the error.
+                throw;
             }
             return true;
         }
