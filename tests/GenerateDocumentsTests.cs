@@ -109,32 +109,29 @@ namespace DocumentConverter.Tests
             Assert.Matches(@"ISSUED 12DEC\\par.*\\par.*\\b EXCHANGE AUTHORIZATION {20}\\b0[^\\]*\\f1\\fs20 99999992    Y\\par", rtf);
         }
 
+        /// <summary>
+        /// Converts a refund notice whose ticket field has the given position, with the given ticket
+        /// line and the line after it, and returns the output's name.
+        /// </summary>
+        private static string RefundNoticeName(string ticketPosition, string ticketLine, string nextLine)
+        {
+            Setting.TicketNumber = ticketPosition;
+            Setting.RefundNoticeSetSetting();
+            Directory.Delete(Setting.OutputDirectory, true);
+            string mir = WriteMir("Refund.MIR", "REFUND NOTICE", "AIRLINE         AF", "", "WHITE/DAVID MR", "", ticketLine, nextLine, "", "");
+            return Path.GetFileName(Convert(mir, "REFUNDNOTICE"));
+        }
+
         [Fact]
         public void ConjunctionTicketsGetTheirSuffix()
         {
             TestFolder.Create();
             Setting.RefundNoticeGetSetting();
-            Setting.TicketNumber = "17,18,5";
-            Setting.RefundNoticeSetSetting();
-            string hyphen = WriteMir("Hyphen.MIR", "REFUND NOTICE", "AIRLINE         AF", "", "WHITE/DAVID MR", "",
-                "TICKET NUMBER   057 5678901234-35 ", "", "", "");
-            Assert.Matches(@"^RN-0575678901234-35-AF-WHITE DAVID-\d{14}\.TXT$", Path.GetFileName(Convert(hyphen, "REFUNDNOTICE")));
-
-            Setting.TicketNumber = "17,14,5";
-            Setting.RefundNoticeSetSetting();
-            Directory.Delete(Setting.OutputDirectory, true);
+            Assert.Matches(@"^RN-0575678901234-35-AF-WHITE DAVID-\d{14}\.TXT$", RefundNoticeName("17,18,5", "TICKET NUMBER   057 5678901234-35 ", ""));
             // A following line holding the next ticket of the same series at the same columns.
-            string following = WriteMir("Following.MIR", "REFUND NOTICE", "AIRLINE         AF", "", "WHITE/DAVID MR", "",
-                "TICKET NUMBER   057 5678901234", "CONJUNCTION     0575678901235 ", "", "");
-            Assert.Matches(@"^RN-0575678901234-901-AF-WHITE DAVID-\d{14}\.TXT$", Path.GetFileName(Convert(following, "REFUNDNOTICE")));
-
+            Assert.Matches(@"^RN-0575678901234-901-AF-WHITE DAVID-\d{14}\.TXT$", RefundNoticeName("17,14,5", "TICKET NUMBER   057 5678901234", "CONJUNCTION     0575678901235 "));
             // A two-digit suffix that ends the field.
-            Setting.TicketNumber = "17,17,5";
-            Setting.RefundNoticeSetSetting();
-            Directory.Delete(Setting.OutputDirectory, true);
-            string twoDigits = WriteMir("TwoDigits.MIR", "REFUND NOTICE", "AIRLINE         AF", "", "WHITE/DAVID MR", "",
-                "TICKET NUMBER   057 5678901234-35", "", "", "");
-            Assert.Matches(@"^RN-0575678901234-35-AF-WHITE DAVID-\d{14}\.TXT$", Path.GetFileName(Convert(twoDigits, "REFUNDNOTICE")));
+            Assert.Matches(@"^RN-0575678901234-35-AF-WHITE DAVID-\d{14}\.TXT$", RefundNoticeName("17,17,5", "TICKET NUMBER   057 5678901234-35", ""));
 
             // An exchange authorization whose ticket is eleven characters, and the next one on the following line.
             string exchange = WriteMir("Exchange.MIR", "TRAVEL AGENCY LONDON", "ISSUED 12DEC", "", "EXCHANGE AUTHORIZATION                    99999992    Y",
