@@ -33,8 +33,14 @@ namespace DocumentGenerator
                 }
                 StreamWriter SW = new StreamWriter(Setting.LogDirectory + "//Debug.log", true); ;
 
-                SW.Write(Text);
-                SW.Close();
+                try
+                {
+                    SW.Write(Text);
+                }
+                finally
+                {
+                    SW.Close();
+                }
 
             }
             catch 
@@ -52,8 +58,14 @@ namespace DocumentGenerator
             {
                 StreamWriter SWWriter = new StreamWriter(Setting.LogDirectory + "//Debug.log", true);
                 string Text = "\r\n" + System.DateTime.Now.ToString() + ">  ####### End of log   ######";
-                SWWriter.Write(Text);
-                SWWriter.Close();
+                try
+                {
+                    SWWriter.Write(Text);
+                }
+                finally
+                {
+                    SWWriter.Close();
+                }
             }
             catch 
             { }

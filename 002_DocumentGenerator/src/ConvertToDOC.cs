@@ -22,6 +22,7 @@ namespace DocumentGenerator
         /// </returns>
         public override bool ConvertDocument(byte[] FileText, string FileName)
         {
+            System.IO.FileStream fs = null;
             try
             {
                 SaveFile saveFile = new SaveFile();
@@ -47,7 +48,8 @@ namespace DocumentGenerator
                 {
                     // The RTF writer is attached only when the format is DOC, so the output is RTF
                     // data saved under the DOC path.
-                    RtfWriter2 writer = RtfWriter2.GetInstance(doc, new System.IO.FileStream(outputFilePath, System.IO.FileMode.Create));
+                    fs = new System.IO.FileStream(outputFilePath, System.IO.FileMode.Create);
+                    RtfWriter2 writer = RtfWriter2.GetInstance(doc, fs);
                 }
 
                 //we open the document for writing
@@ -61,6 +63,9 @@ namespace DocumentGenerator
             }
             catch (Exception Ex)
             {
+                // The output file is released when formatting fails.
+                if (fs != null)
+                    fs.Close();
                 throw Ex;
             }
         }
@@ -77,6 +82,7 @@ namespace DocumentGenerator
         /// <returns></returns>
         public override bool ConvertDocument(byte[] FileText, string FileName, ref byte[] OutputFileContent)
         {
+            System.IO.FileStream fs = null;
             try
             {
                 //Keep the file in the Setting directory with the name TEMP.DOC
@@ -108,7 +114,8 @@ namespace DocumentGenerator
                 iTextSharp.text.Document doc = new iTextSharp.text.Document();
 
                 // we create a writer that listens to the Document and writes to the output Stream
-                RtfWriter2 writer = RtfWriter2.GetInstance(doc, new System.IO.FileStream(OutputFilePath, System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite));
+                fs = new System.IO.FileStream(OutputFilePath, System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite);
+                RtfWriter2 writer = RtfWriter2.GetInstance(doc, fs);
 
                 //we open the document for writing
                 doc.Open();
@@ -125,6 +132,9 @@ namespace DocumentGenerator
             }
             catch (Exception Ex)
             {
+                // TEMP.DOC is released when formatting fails, so the next call can delete it.
+                if (fs != null)
+                    fs.Close();
                 throw Ex;
             }
         }

@@ -24,6 +24,7 @@ namespace DocumentGenerator
         {
             // Any failure is rethrown to the caller, so this method either returns true or throws;
             // it never returns false.
+            System.IO.FileStream fs = null;
             try
             {
                 SaveFile saveFile = new SaveFile();
@@ -56,7 +57,8 @@ namespace DocumentGenerator
                 {
                     // The writer is attached only when the configured output format is PDF;
                     // otherwise the document is opened and formatted with no writer bound to it.
-                    PdfWriter writer = PdfWriter.GetInstance(doc, new System.IO.FileStream(outputFilePath, System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite));
+                    fs = new System.IO.FileStream(outputFilePath, System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite);
+                    PdfWriter writer = PdfWriter.GetInstance(doc, fs);
                 }
 
                 //Open the document to which we can write.
@@ -72,6 +74,9 @@ namespace DocumentGenerator
             }
             catch (Exception Ex)
             {
+                // The output file is released when formatting fails.
+                if (fs != null)
+                    fs.Close();
                 throw Ex;
             }
         }
@@ -88,6 +93,7 @@ namespace DocumentGenerator
         /// <returns></returns>
         public override bool ConvertDocument(byte[] FileText, string FileName, ref byte[] OutputFileContent)
         {
+            System.IO.FileStream fs = null;
             try
             {
                 //Keep the file in the Setting directory with the name TEMP.PDF 
@@ -126,7 +132,7 @@ namespace DocumentGenerator
                 iTextSharp.text.Document doc = new iTextSharp.text.Document();
 
                 //Create the instance for the PDF writer
-                System.IO.FileStream fs = new System.IO.FileStream(OutputFilePath, System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite);
+                fs = new System.IO.FileStream(OutputFilePath, System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite);
                 // The stream is kept in a local variable so it can be closed explicitly after the
                 // document is closed.
                 PdfWriter writer = PdfWriter.GetInstance(doc, fs);
@@ -147,6 +153,9 @@ namespace DocumentGenerator
             }
             catch (Exception ex)
             {
+                // TEMP.PDF is released when formatting fails, so the next call can delete it.
+                if (fs != null)
+                    fs.Close();
                 throw ex;
             }
         }

@@ -17,6 +17,7 @@ namespace DocumentGenerator
             string outputFilePath,fileType,newInputFileName;
             string strPath;
             Document document;
+            FileStream fs = null;
             try
             {
                 objSave = new SaveFile();
@@ -42,7 +43,8 @@ namespace DocumentGenerator
                 {
                     // A writer is attached only for the RTF format. For any other format the
                     // document has no writer, so no output file is produced.
-                    iTextSharp.text.rtf.RtfWriter2.GetInstance(document, new FileStream(outputFilePath, FileMode.Create));
+                    fs = new FileStream(outputFilePath, FileMode.Create);
+                    iTextSharp.text.rtf.RtfWriter2.GetInstance(document, fs);
                 }
 
                 document.Open();
@@ -52,6 +54,9 @@ namespace DocumentGenerator
             }
             catch (Exception ex)
             {
+                // The output file is released when formatting fails.
+                if (fs != null)
+                    fs.Close();
                 throw ex;
             }
         }
@@ -79,10 +84,19 @@ namespace DocumentGenerator
             strPath = strPath.Replace("\r\n", "\n");
             string[] lines = strPath.Split('\n');
             Document document = new Document();
-            iTextSharp.text.rtf.RtfWriter2.GetInstance(document, new FileStream(outputFilePath, FileMode.Create, System.IO.FileAccess.ReadWrite));
-            document.Open();
-            UnconvertedFormatDocument(lines, document, "");
-            document.Close();
+            FileStream fs = new FileStream(outputFilePath, FileMode.Create, System.IO.FileAccess.ReadWrite);
+            iTextSharp.text.rtf.RtfWriter2.GetInstance(document, fs);
+            // TEMP.RTF is released even when formatting fails, so the next call can delete it.
+            try
+            {
+                document.Open();
+                UnconvertedFormatDocument(lines, document, "");
+                document.Close();
+            }
+            finally
+            {
+                fs.Close();
+            }
            
             return true;
         }

@@ -119,6 +119,7 @@ namespace DocumentGenerator
             string text = string.Empty;
             // j counts lines from 1 so that j == strLines.Length marks the last line.
             int j = 0;
+            StreamWriter TxtFile = null;
 
             try
             {
@@ -138,7 +139,7 @@ namespace DocumentGenerator
                 }
                 OutputFilePath = Setting.SettingPath + "\\TEMP.TXT";
 
-                StreamWriter TxtFile = new StreamWriter(System.IO.File.Open(OutputFilePath,
+                TxtFile = new StreamWriter(System.IO.File.Open(OutputFilePath,
                         System.IO.FileMode.CreateNew, System.IO.FileAccess.ReadWrite));
 
                 foreach (string str in strLines)
@@ -182,6 +183,9 @@ namespace DocumentGenerator
             }
             catch (Exception Ex)
             {
+                // TEMP.TXT is released, so the next call can delete it.
+                if (TxtFile != null)
+                    TxtFile.Close();
                 throw Ex;
             }
         }

@@ -273,31 +273,32 @@ namespace DocumentGenerator
         private string GetDateTime()
         {
             string FileName = string.Empty;
-            // Each part below is zero-padded to two digits; DateTime.Now is read again for each
-            // part, so a tick between reads can mix values, e.g. across midnight.
-            FileName = System.DateTime.Now.Year.ToString();
+            // Each part below is zero-padded to two digits. The clock is read once, so all parts
+            // come from the same moment.
+            System.DateTime Now = System.DateTime.Now;
+            FileName = Now.Year.ToString();
 
 
-            if (Convert.ToString(System.DateTime.Now.Month).Length < 2)
-                FileName += "0" + Convert.ToString(System.DateTime.Now.Month);
+            if (Convert.ToString(Now.Month).Length < 2)
+                FileName += "0" + Convert.ToString(Now.Month);
             else
-                FileName += Convert.ToString(System.DateTime.Now.Month);
-            if (Convert.ToString(System.DateTime.Now.Day).Length < 2)
-                FileName += "0" + Convert.ToString(System.DateTime.Now.Day);
+                FileName += Convert.ToString(Now.Month);
+            if (Convert.ToString(Now.Day).Length < 2)
+                FileName += "0" + Convert.ToString(Now.Day);
             else
-                FileName += Convert.ToString(System.DateTime.Now.Day);
-            if (Convert.ToString(System.DateTime.Now.Hour).Length < 2)
-                FileName += "0" + Convert.ToString(System.DateTime.Now.Hour);
+                FileName += Convert.ToString(Now.Day);
+            if (Convert.ToString(Now.Hour).Length < 2)
+                FileName += "0" + Convert.ToString(Now.Hour);
             else
-                FileName += Convert.ToString(System.DateTime.Now.Hour);
-            if (Convert.ToString(System.DateTime.Now.Minute).Length < 2)
-                FileName += "0" + Convert.ToString(System.DateTime.Now.Minute);
+                FileName += Convert.ToString(Now.Hour);
+            if (Convert.ToString(Now.Minute).Length < 2)
+                FileName += "0" + Convert.ToString(Now.Minute);
             else
-                FileName += Convert.ToString(System.DateTime.Now.Minute);
-            if (Convert.ToString(System.DateTime.Now.Second).Length < 2)
-                FileName += "0" + Convert.ToString(System.DateTime.Now.Second);
+                FileName += Convert.ToString(Now.Minute);
+            if (Convert.ToString(Now.Second).Length < 2)
+                FileName += "0" + Convert.ToString(Now.Second);
             else
-                FileName += Convert.ToString(System.DateTime.Now.Second);
+                FileName += Convert.ToString(Now.Second);
             return FileName;
         }
     }

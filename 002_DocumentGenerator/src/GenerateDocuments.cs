@@ -141,10 +141,16 @@ namespace DocumentGenerator
         {
             byte[] data = null;
             BinaryReader binary = new BinaryReader(File.Open(FileName, FileMode.Open, FileAccess.Read));
-            binary.BaseStream.Position = 0;
-            // Convert.ToInt32 throws for files of 2 GB or more.
-            data = binary.ReadBytes(Convert.ToInt32(binary.BaseStream.Length));
-            binary.Close();
+            try
+            {
+                binary.BaseStream.Position = 0;
+                // Convert.ToInt32 throws for files of 2 GB or more.
+                data = binary.ReadBytes(Convert.ToInt32(binary.BaseStream.Length));
+            }
+            finally
+            {
+                binary.Close();
+            }
             return data;
         }
 

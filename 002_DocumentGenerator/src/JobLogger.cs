@@ -180,58 +180,59 @@ namespace DocumentGenerator
         private string GetDateTime()
         {
             string DateTimeStr = string.Empty;
-            // This builds a yyyyMMddHHmmss stamp, for example 20240305091502. DateTime.Now is read
-            // separately for each part, so a boundary crossed during the call can mix values.
-            DateTimeStr = Convert.ToString(System.DateTime.Now.Year);
+            // This builds a yyyyMMddHHmmss stamp, for example 20240305091502. The clock is read
+            // once, so all parts come from the same moment.
+            System.DateTime Now = System.DateTime.Now;
+            DateTimeStr = Convert.ToString(Now.Year);
             //Log allways uses 2DIGITS for the month. hence to bring 2 digit
             //for the month if the month does not return 2 digit numbers.
-            if (Convert.ToString(System.DateTime.Now.Month).Length < 2)
+            if (Convert.ToString(Now.Month).Length < 2)
             {
-                DateTimeStr = DateTimeStr + "0" + Convert.ToString(System.DateTime.Now.Month);
+                DateTimeStr = DateTimeStr + "0" + Convert.ToString(Now.Month);
             }
             else
             {
-                DateTimeStr = DateTimeStr + Convert.ToString(System.DateTime.Now.Month);
+                DateTimeStr = DateTimeStr + Convert.ToString(Now.Month);
             }
             //Log allways uses 2DIGITS for the day. hence to bring 2 digit
             //for the day if the day does not return 2 digit numbers.
-            if (Convert.ToString(System.DateTime.Now.Day).Length < 2)
+            if (Convert.ToString(Now.Day).Length < 2)
             {
-                DateTimeStr = DateTimeStr + "0" + Convert.ToString(System.DateTime.Now.Day);
+                DateTimeStr = DateTimeStr + "0" + Convert.ToString(Now.Day);
             }
             else
             {
-                DateTimeStr = DateTimeStr + Convert.ToString(System.DateTime.Now.Day);
+                DateTimeStr = DateTimeStr + Convert.ToString(Now.Day);
             }
             //Log allways uses 2DIGITS for the Hour. hence to bring 2 digit
             //for the Hour if the Hour does not return 2 digit numbers.
-            if (Convert.ToString(System.DateTime.Now.Hour).Length < 2)
+            if (Convert.ToString(Now.Hour).Length < 2)
             {
-                DateTimeStr = DateTimeStr + "0" + Convert.ToString(System.DateTime.Now.Hour);
+                DateTimeStr = DateTimeStr + "0" + Convert.ToString(Now.Hour);
             }
             else
             {
-                DateTimeStr = DateTimeStr + Convert.ToString(System.DateTime.Now.Hour);
+                DateTimeStr = DateTimeStr + Convert.ToString(Now.Hour);
             }
             //Log allways uses 2DIGITS for the minute. hence to bring 2 digit
             //for the minute if the day does not return 2 digit numbers.
-            if (Convert.ToString(System.DateTime.Now.Minute).Length < 2)
+            if (Convert.ToString(Now.Minute).Length < 2)
             {
-                DateTimeStr = DateTimeStr + "0" + Convert.ToString(System.DateTime.Now.Minute);
+                DateTimeStr = DateTimeStr + "0" + Convert.ToString(Now.Minute);
             }
             else
             {
-                DateTimeStr = DateTimeStr + Convert.ToString(System.DateTime.Now.Minute);
+                DateTimeStr = DateTimeStr + Convert.ToString(Now.Minute);
             }
             //Log allways uses 2DIGITS for the seconds. hence to bring 2 digit
             //for the seconds if the day does not return 2 digit numbers.
-            if (Convert.ToString(System.DateTime.Now.Second).Length < 2)
+            if (Convert.ToString(Now.Second).Length < 2)
             {
-                DateTimeStr = DateTimeStr + "0" + Convert.ToString(System.DateTime.Now.Second);
+                DateTimeStr = DateTimeStr + "0" + Convert.ToString(Now.Second);
             }
             else
             {
-                DateTimeStr = DateTimeStr + Convert.ToString(System.DateTime.Now.Second);
+                DateTimeStr = DateTimeStr + Convert.ToString(Now.Second);
             }
             return DateTimeStr;
         }
