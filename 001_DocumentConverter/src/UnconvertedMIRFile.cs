@@ -279,11 +279,17 @@ namespace DocumentConverter
                         {
                             // PrintPage reads fileToPrint and printFont, so both are set before
                             // Print(). Print() raises PrintPage once per page and returns when
-                            // done, and only then is the reader closed.
+                            // done or fails, and only then is the reader closed.
                             fileToPrint = new StreamReader(path);
                             printFont = new System.Drawing.Font("Arial", 10);
-                            printDocument1.Print();
-                            fileToPrint.Close();
+                            try
+                            {
+                                printDocument1.Print();
+                            }
+                            finally
+                            {
+                                fileToPrint.Close();
+                            }
 
                             // Move the file the directory in case of a print.
                             destinPath = Setting.InputDirectory + "\\" + "UnconvertedMIRFiles";
