@@ -31,7 +31,7 @@ namespace DocumentGenerator
                 {
                     Text = System.DateTime.Now.ToString() + ">  ####### Start of log ######";
                 }
-                StreamWriter SW = new StreamWriter(Setting.LogDirectory + "//Debug.log", true); ;
+                StreamWriter SW = new StreamWriter(Setting.LogDirectory + "//Debug.log", true);
 
                 try
                 {

@@ -27,7 +27,6 @@ namespace DocumentGenerator
         /// <param name="FileData"></param>
         public bool ExecuteWithFormatting(string FileName, byte[] FileData)
         {
-            SaveFile objSave = new SaveFile();
             try
             {
                 // A non-empty FileName sends the data straight to the converter for

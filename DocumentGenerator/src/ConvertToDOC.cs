@@ -29,7 +29,7 @@ namespace DocumentGenerator
                 string outputFilePath = saveFile.GetOutputFilePath(FileName);
 
                 // The e-ticket number is the text before the first '-' in the file name.
-                string eTicketNumber = FileName.Split('-')[0].Substring(0);
+                string eTicketNumber = FileName.Split('-')[0];
 
                 //Convert the compressed file to string.
                 string text;
@@ -49,7 +49,7 @@ namespace DocumentGenerator
                     // The RTF writer is attached only when the format is DOC, so the output is RTF
                     // data saved under the DOC path.
                     fs = new System.IO.FileStream(outputFilePath, System.IO.FileMode.Create);
-                    RtfWriter2 writer = RtfWriter2.GetInstance(doc, fs);
+                    RtfWriter2.GetInstance(doc, fs);
                 }
 
                 //we open the document for writing
@@ -115,7 +115,7 @@ namespace DocumentGenerator
 
                 // we create a writer that listens to the Document and writes to the output Stream
                 fs = new System.IO.FileStream(OutputFilePath, System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite);
-                RtfWriter2 writer = RtfWriter2.GetInstance(doc, fs);
+                RtfWriter2.GetInstance(doc, fs);
 
                 //we open the document for writing
                 doc.Open();

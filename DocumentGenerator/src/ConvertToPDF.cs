@@ -32,7 +32,7 @@ namespace DocumentGenerator
 
                 // The e-ticket number is the part of the file name before the first '-'; a name
                 // with no '-' yields the whole name.
-                string eTicketNumber = FileName.Split('-')[0].Substring(0);
+                string eTicketNumber = FileName.Split('-')[0];
 
                 //Convert the compressed file to string.
                 string text;
@@ -58,7 +58,7 @@ namespace DocumentGenerator
                     // The writer is attached only when the configured output format is PDF;
                     // otherwise the document is opened and formatted with no writer bound to it.
                     fs = new System.IO.FileStream(outputFilePath, System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite);
-                    PdfWriter writer = PdfWriter.GetInstance(doc, fs);
+                    PdfWriter.GetInstance(doc, fs);
                 }
 
                 //Open the document to which we can write.
@@ -135,7 +135,7 @@ namespace DocumentGenerator
                 fs = new System.IO.FileStream(OutputFilePath, System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite);
                 // The stream is kept in a local variable so it can be closed explicitly after the
                 // document is closed.
-                PdfWriter writer = PdfWriter.GetInstance(doc, fs);
+                PdfWriter.GetInstance(doc, fs);
 
                 //Open the document to which we can write.
                 doc.Open();

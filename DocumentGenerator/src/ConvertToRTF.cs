@@ -14,7 +14,7 @@ namespace DocumentGenerator
         public override bool ConvertDocument(byte[] FileText, string FileName)
         {
             SaveFile objSave;
-            string outputFilePath,fileType,newInputFileName;
+            string outputFilePath,fileType;
             string strPath;
             Document document;
             FileStream fs = null;
@@ -24,8 +24,8 @@ namespace DocumentGenerator
                 // Get Output File path.
                 outputFilePath = objSave.GetOutputFilePath(FileName);
                 // fileType is the part of the file name before the first '-', or the whole name if
-                // there is no dash. Substring(0) leaves the string unchanged.
-                fileType = FileName.Split('-')[0].Substring(0);
+                // there is no dash.
+                fileType = FileName.Split('-')[0];
                 // Convert BYTE to STRING
                 // Set new line character for each OS
 

@@ -44,7 +44,7 @@ namespace DocumentGenerator
 
                 outputFilePath = saveFile.GetOutputFilePath(FileName);
 
-                eTicketNumber = FileName.Split('-')[0].Substring(0);
+                eTicketNumber = FileName.Split('-')[0];
                 Setting.OutputFileName = outputFilePath;
 
                 StreamWriter TxtFile = new StreamWriter(System.IO.File.Open(outputFilePath,
@@ -149,7 +149,7 @@ namespace DocumentGenerator
 
                     // The settings flags are compared to the literal string "true", so any other
                     // casing leaves the notice off.
-                    if ((Setting.UnconvertedViewTrip).Equals("true") && j == strLines.Length)
+                    if (Setting.UnconvertedViewTrip.Equals("true") && j == strLines.Length)
                     {
                         TxtFile.Write("\r\n");
                         TxtFile.Write("Important:\r\n");
@@ -164,7 +164,7 @@ namespace DocumentGenerator
                     }
                     // When both flags are on, the ViewTrip notice is written first and the IATA
                     // notice follows it.
-                    if ((Setting.UnconvertedURL).Equals("true") && j == strLines.Length)
+                    if (Setting.UnconvertedURL.Equals("true") && j == strLines.Length)
                     {
                         TxtFile.Write("\r\n\r\n");
                         TxtFile.Write("Important:\r\n");

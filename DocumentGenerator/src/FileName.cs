@@ -183,9 +183,9 @@ namespace DocumentGenerator
                         {
                             // LineNumber + Count must stay within the line count, or the index
                             // throws.
-                            if (InputFile.Split('\r')[LineNumber + Count].ToString().Length >= (StartIndex + Length))
+                            if (InputFile.Split('\r')[LineNumber + Count].Length >= (StartIndex + Length))
                             {
-                                SecondFile = InputFile.Split('\r')[LineNumber + Count].ToString().Substring(StartIndex, Length);
+                                SecondFile = InputFile.Split('\r')[LineNumber + Count].Substring(StartIndex, Length);
                                 if (Setting.OutputFileType == EnumDocumentConverter.Doctype.ExchangeAuthorization && SecondFile.Trim().Length == 11)
                                 {
                                     SecondFile = SecondFile.Substring(0, 10);
@@ -244,7 +244,6 @@ namespace DocumentGenerator
                     // allow for a shifted line.
                     if (FirstFile.Length < 6)
                     {
-                        FirstFile = string.Empty;
                         FirstFile = InputFile.Split('\r')[LineNumber].Substring(StartIndex, Length + 1).Trim();
                     }
                 }

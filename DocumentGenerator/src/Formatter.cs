@@ -191,7 +191,7 @@ namespace DocumentGenerator
                         para.Add(phrase2);
                         document.Add(para);
                     }
-                    else if (FileContent[FileLineNumber].ToString().Equals(""))
+                    else if (FileContent[FileLineNumber].Equals(""))
                     {
                         // An empty line becomes a single space so the paragraph still takes up a
                         // line in the output.
@@ -219,7 +219,7 @@ namespace DocumentGenerator
                 {
                     //change font properties to regular
                     regular = new iTextSharp.text.Font(iTextSharp.text.Font.NORMAL, 10f, iTextSharp.text.Font.NORMAL);
-                    if (FileContent[FileLineNumber].ToString().Equals(""))
+                    if (FileContent[FileLineNumber].Equals(""))
                     {
                         document.Add(new Paragraph(" "));
                     }
@@ -275,19 +275,17 @@ namespace DocumentGenerator
                     {
                         // See the bug 2032
                         // Need to remove \f when page break in PAX Receipt 
-                        if (Content[FileLineNumber].ToString().Contains("\f"))
+                        if (Content[FileLineNumber].Contains("\f"))
                         {
                             // Form feeds mark page breaks in the print stream and would otherwise
                             // appear in the document text.
-                            string temp1 = Content[FileLineNumber].Replace("\f", "");
-                            Content[FileLineNumber] = temp1;
+                            Content[FileLineNumber] = Content[FileLineNumber].Replace("\f", "");
                         }
                         FormatBold(document, boldlines, FileLineNumber, Content,false);
                         //Pax receipt is not Credit card copy. so bCreditCard is false here.
 
                         if (FileLineNumber == (Content.Length - 1))
                         {
-                            Phrase phraseLine = new Phrase();
                             document.Add(new Paragraph(" "));
                             document.Add(new Paragraph(" "));
                             Phrase phraseImportantText = new Phrase("Important:", new iTextSharp.text.Font(iTextSharp.text.Font.NORMAL, 11f, iTextSharp.text.Font.NORMAL));
@@ -313,10 +311,9 @@ namespace DocumentGenerator
                     {
                         // See the bug 2032
                         // Need to remove \f when page break in PAX Receipt 
-                        if (Content[FileLineNumber].ToString().Contains("\f"))
+                        if (Content[FileLineNumber].Contains("\f"))
                         {
-                            string temp2 = Content[FileLineNumber].Replace("\f", "");
-                            Content[FileLineNumber] = temp2;
+                            Content[FileLineNumber] = Content[FileLineNumber].Replace("\f", "");
                         }
                         FormatBold(document, boldlines, FileLineNumber, Content, true);
                     }
@@ -327,10 +324,9 @@ namespace DocumentGenerator
                     {
                         // See the bug 2032
                         // Need to remove \f when page break in PAX Receipt 
-                        if (Content[FileLineNumber].ToString().Contains("\f"))
+                        if (Content[FileLineNumber].Contains("\f"))
                         {
-                            string temp3 = Content[FileLineNumber].Replace("\f", "");
-                            Content[FileLineNumber] = temp3;
+                            Content[FileLineNumber] = Content[FileLineNumber].Replace("\f", "");
                         }
 
                         //All documents other than CC charge and PaxReceipt are NOT CCcopy. So, bCreditCard is false here.
@@ -492,7 +488,7 @@ namespace DocumentGenerator
                         para.Add(phrase2);
                         document.Add(para);
                     }
-                    else if (FileContent[FileLineNumber].ToString().Equals(""))
+                    else if (FileContent[FileLineNumber].Equals(""))
                     {
                         document.Add(new Paragraph(" "));
                     }
@@ -515,7 +511,7 @@ namespace DocumentGenerator
                 {
                     //change font properties to regular
                     regular = new iTextSharp.text.Font(iTextSharp.text.Font.NORMAL, 10f, iTextSharp.text.Font.NORMAL);
-                    if (FileContent[FileLineNumber].ToString().Equals(""))
+                    if (FileContent[FileLineNumber].Equals(""))
                     {
                         document.Add(new Paragraph(" "));
                     }
@@ -561,10 +557,9 @@ namespace DocumentGenerator
                 {
                     // See the bug 2032
                     // Need to remove \f when page break in PAX Receipt 
-                    if (Content[lineNumber].ToString().Contains("\f"))
+                    if (Content[lineNumber].Contains("\f"))
                     {
-                        string temp1 = Content[lineNumber].Replace("\f", "");
-                        Content[lineNumber] = temp1;
+                        Content[lineNumber] = Content[lineNumber].Replace("\f", "");
                     }
                     
                     // Both trailing blocks are added before the last line itself, so they appear
@@ -574,8 +569,6 @@ namespace DocumentGenerator
                         //Insert View trip in Passenger receipt
                         if (lineNumber == (Content.Length - 1))
                         {
-                            Phrase phraseLine = new Phrase();
-                            Phrase phraseLine2 = new Phrase();
 
                             document.Add(new Paragraph(" "));
                             document.Add(new Paragraph(" "));
@@ -605,7 +598,6 @@ namespace DocumentGenerator
                         if (lineNumber == (Content.Length - 1))
                         {     
                             //For bug Ref Number 12725
-                            Phrase phraseLine = new Phrase();
                             document.Add(new Paragraph(" "));
                             document.Add(new Paragraph(" "));
                             Phrase phraseImportantText = new Phrase("Important:", new iTextSharp.text.Font(iTextSharp.text.Font.NORMAL, 11f, iTextSharp.text.Font.NORMAL));
@@ -623,7 +615,7 @@ namespace DocumentGenerator
                     }
                     iTextSharp.text.Font regular = new iTextSharp.text.Font(iTextSharp.text.Font.NORMAL, 10f, iTextSharp.text.Font.NORMAL);
                     //Bug fix dated 20-02-2014
-                    if (Content[lineNumber].ToString().Equals("") && isEmptyLinePresent != false)
+                    if (Content[lineNumber].Equals("") && isEmptyLinePresent != false)
                     {
                         document.Add(new Paragraph(" "));
                     }

@@ -119,7 +119,7 @@ namespace DocumentGenerator
             string[] strArr = FileName.Split('.');
             // The extension is the text after the last '.'; a name with no '.' is compared as a
             // whole.
-            if (strArr[FileName.Split('.').Length - 1].ToUpper().Equals("MIR") == true)
+            if (strArr[strArr.Length - 1].ToUpper().Equals("MIR"))
             {
                 Setting.MirFileExtension = true;
                 return true;

@@ -17,8 +17,7 @@ namespace DocumentGenerator
 
             if (file.Exists)
             {
-                StreamReader sr = null;
-                sr = new StreamReader(Setting.LogDirectory + "//Job.log");
+                StreamReader sr = new StreamReader(Setting.LogDirectory + "//Job.log");
                 ReadRecord = sr.ReadToEnd();
                 sr.Close();
             }
@@ -55,8 +54,7 @@ namespace DocumentGenerator
 
            if (file.Exists)
            {
-               StreamReader sr = null;
-               sr = new StreamReader(Setting.LogDirectory + "//Unconvertedjob.log");
+               StreamReader sr = new StreamReader(Setting.LogDirectory + "//Unconvertedjob.log");
                ReadRecord = sr.ReadToEnd();
                sr.Close();
            }
@@ -134,7 +132,7 @@ namespace DocumentGenerator
                 parts = InputFile.Split('\\', '/');
                 // Only the file name after the last '\\' or '/' is logged, cut to 30 characters and
                 // padded to 31.
-                string FileName = parts[InputFile.Split('\\', '/').Length - 1];
+                string FileName = parts[parts.Length - 1];
                 if (FileName.Length > 30)
                 {
                     FileName = FileName.Substring(0, 30);
