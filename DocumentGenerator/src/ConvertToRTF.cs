@@ -14,8 +14,8 @@ namespace DocumentGenerator
         public override bool ConvertDocument(byte[] FileText, string FileName)
         {
             SaveFile objSave;
-            string outputFilePath,fileType;
-            string strPath;
+            string outputFilePath,eTicketNumber;
+            string text;
             Document document;
             FileStream fs = null;
             try
@@ -23,17 +23,17 @@ namespace DocumentGenerator
                 objSave = new SaveFile();
                 // Get Output File path.
                 outputFilePath = objSave.GetOutputFilePath(FileName);
-                // fileType is the part of the file name before the first '-', or the whole name if
-                // there is no dash.
-                fileType = FileName.Split('-')[0];
+                // eTicketNumber is the part of the file name before the first '-', or the whole
+                // name if there is no dash.
+                eTicketNumber = FileName.Split('-')[0];
                 // Convert BYTE to STRING
                 // Set new line character for each OS
 
-                strPath = System.Text.Encoding.UTF8.GetString(FileText);
+                text = System.Text.Encoding.UTF8.GetString(FileText);
                 // CRLF is turned into CR before splitting on CR, so a CRLF file gives one entry
                 // per line. LF-only input is not split at all.
-                strPath = strPath.Replace("\r\n", "\r");
-                string[] lines = strPath.Split('\r');
+                text = text.Replace("\r\n", "\r");
+                string[] lines = text.Split('\r');
 
                 Setting.OutputFileName = outputFilePath;
                 document = new Document();
@@ -48,7 +48,7 @@ namespace DocumentGenerator
                 }
 
                 document.Open();
-                FormatDocument(lines, document, fileType);
+                FormatDocument(lines, document, eTicketNumber);
                 document.Close();
                 return true;
             }
@@ -79,10 +79,10 @@ namespace DocumentGenerator
                 File.Delete(Setting.SettingPath + "\\" + "TEMP.RTF");
             }
             string outputFilePath = Setting.SettingPath + "\\TEMP.RTF";
-            string strPath = Encoding.UTF8.GetString(FileData);
+            string text = Encoding.UTF8.GetString(FileData);
             // Here lines are split on LF, unlike the other overload, which splits on CR.
-            strPath = strPath.Replace("\r\n", "\n");
-            string[] lines = strPath.Split('\n');
+            text = text.Replace("\r\n", "\n");
+            string[] lines = text.Split('\n');
             Document document = new Document();
             FileStream fs = new FileStream(outputFilePath, FileMode.Create, System.IO.FileAccess.ReadWrite);
             iTextSharp.text.rtf.RtfWriter2.GetInstance(document, fs);

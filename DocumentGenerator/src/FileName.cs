@@ -119,60 +119,60 @@ namespace DocumentGenerator
         }
         private string GetFileName(string InputFile, int StartIndex, int Length, int LineNumber, string PropertyName)
         {
-            string FirstFile, SecondFile, PNR;
+            string FieldValue, NextTicket, TicketField;
             int Count;
             JobLogger ObjJobLogger;
             string _FileName;
             try
             {
-                FirstFile = string.Empty;
-                SecondFile = string.Empty;
-                PNR = string.Empty;
+                FieldValue = string.Empty;
+                NextTicket = string.Empty;
+                TicketField = string.Empty;
 
                 if (PropertyName.ToUpper() == "PassengerName".ToUpper())
                 {
                     // The name runs from StartIndex to the end of the line, and only its first
                     // space-separated word is kept.
-                    FirstFile = InputFile.Split('\r')[LineNumber].Substring(StartIndex, InputFile.Split('\r')[LineNumber].Length - StartIndex);
-                    FirstFile = FirstFile.Trim().Split(' ')[0];
+                    FieldValue = InputFile.Split('\r')[LineNumber].Substring(StartIndex, InputFile.Split('\r')[LineNumber].Length - StartIndex);
+                    FieldValue = FieldValue.Trim().Split(' ')[0];
                     // Expects SURNAME/GIVEN; without a slash the index 1 access throws.
-                    FirstFile = FirstFile.Split('/')[0].Trim() + " " + FirstFile.Split('/')[1].Trim();
+                    FieldValue = FieldValue.Split('/')[0].Trim() + " " + FieldValue.Split('/')[1].Trim();
                 }
                 else if (PropertyName.ToUpper() == "TicketNumber".ToUpper())
                 {
                     // Lines are split on '\r' only, so lines after the first may begin with '\n',
                     // which shifts column positions.
-                    FirstFile = InputFile.Split('\r')[LineNumber].Substring(StartIndex, Length);
+                    FieldValue = InputFile.Split('\r')[LineNumber].Substring(StartIndex, Length);
 
                     if (Setting.OutputFileType == EnumDocumentConverter.Doctype.ExchangeAuthorization)
                     {
                         // For exchange authorizations an 11-character value keeps its first 10
                         // characters; otherwise it goes through the space/hyphen parse below.
-                        if (FirstFile.Trim().Length == 11)
+                        if (FieldValue.Trim().Length == 11)
                         {
-                            FirstFile = FirstFile.Substring(0, 10);
+                            FieldValue = FieldValue.Substring(0, 10);
                         }
                         else
                         {
-                            PNR = FirstFile;
-                            FirstFile = PNR.Split(' ')[0].Trim();
-                            FirstFile = FirstFile + PNR.Split(' ')[1].Split('-')[0].Trim();
+                            TicketField = FieldValue;
+                            FieldValue = TicketField.Split(' ')[0].Trim();
+                            FieldValue = FieldValue + TicketField.Split(' ')[1].Split('-')[0].Trim();
                         }
                     }
                     else
                     {
-                        PNR = FirstFile;
-                        FirstFile = PNR.Split(' ')[0].Trim();
+                        TicketField = FieldValue;
+                        FieldValue = TicketField.Split(' ')[0].Trim();
                         // Joins the first two space-separated parts, dropping anything after a
                         // hyphen in the second, e.g. "123 4567890-91" gives "1234567890".
-                        FirstFile = FirstFile + PNR.Split(' ')[1].Split('-')[0].Trim();
+                        FieldValue = FieldValue + TicketField.Split(' ')[1].Split('-')[0].Trim();
                     }
 
-                    if (PNR.Contains("-"))
+                    if (TicketField.Contains("-"))
                     {
                         // The text after the hyphen is taken as the conjunction suffix, e.g. "91"
                         // from "123 4567890-91".
-                        this.ConjuctionNumber = PNR.Split(' ')[1].Split('-')[1].Trim();
+                        this.ConjuctionNumber = TicketField.Split(' ')[1].Split('-')[1].Trim();
                     }
                     else
                     {
@@ -185,32 +185,32 @@ namespace DocumentGenerator
                             // throws.
                             if (InputFile.Split('\r')[LineNumber + Count].Length >= (StartIndex + Length))
                             {
-                                SecondFile = InputFile.Split('\r')[LineNumber + Count].Substring(StartIndex, Length);
-                                if (Setting.OutputFileType == EnumDocumentConverter.Doctype.ExchangeAuthorization && SecondFile.Trim().Length == 11)
+                                NextTicket = InputFile.Split('\r')[LineNumber + Count].Substring(StartIndex, Length);
+                                if (Setting.OutputFileType == EnumDocumentConverter.Doctype.ExchangeAuthorization && NextTicket.Trim().Length == 11)
                                 {
-                                    SecondFile = SecondFile.Substring(0, 10);
+                                    NextTicket = NextTicket.Substring(0, 10);
                                 }
                             }
                             else
                             {
-                                SecondFile = "";
+                                NextTicket = "";
                             }
-                            if (SecondFile != "" && SecondFile.Contains(FirstFile.Substring(0, 5)))
+                            if (NextTicket != "" && NextTicket.Contains(FieldValue.Substring(0, 5)))
                             {
                                 if (Setting.OutputFileType == EnumDocumentConverter.Doctype.ExchangeAuthorization)
                                 {
-                                    // SecondFile may be cut to ten characters above, so the
+                                    // NextTicket may be cut to ten characters above, so the
                                     // eleven-character form is read from its line again.
-                                    if (FirstFile.Trim().Length == 11)
+                                    if (FieldValue.Trim().Length == 11)
                                         ConjuctionNumber += InputFile.Split('\r')[LineNumber + Count].Substring(StartIndex, Length).Trim().Substring(8, 3);
                                     else
-                                        ConjuctionNumber += SecondFile.Trim().Substring(7, 3);
+                                        ConjuctionNumber += NextTicket.Trim().Substring(7, 3);
                                 }
                                 else
                                 {
                                     // Takes the three characters at positions 7 to 9 of the
                                     // trimmed following ticket as its conjunction part.
-                                    ConjuctionNumber += SecondFile.Trim().Substring(7, 3);
+                                    ConjuctionNumber += NextTicket.Trim().Substring(7, 3);
                                 }
                             }
                             else
@@ -220,38 +220,38 @@ namespace DocumentGenerator
                     }
                     // A third space-separated part is appended whole, and then the full
                     // conjunction text follows after a hyphen.
-                    if ((PNR.Split(' ').Length > 2))
+                    if ((TicketField.Split(' ').Length > 2))
                     {
 
-                        FirstFile = FirstFile + PNR.Split(' ')[2].Trim();
+                        FieldValue = FieldValue + TicketField.Split(' ')[2].Trim();
                         if (ConjuctionNumber != "")
                         {
-                            FirstFile = FirstFile + "-" + ConjuctionNumber.Trim();
+                            FieldValue = FieldValue + "-" + ConjuctionNumber.Trim();
                         }
                     }
                     else if (ConjuctionNumber != "")
                     {
                         // At most the last three characters are kept.
-                        FirstFile = FirstFile + "-" + ConjuctionNumber.Substring(Math.Max(0, ConjuctionNumber.Length - 3)).Trim();
+                        FieldValue = FieldValue + "-" + ConjuctionNumber.Substring(Math.Max(0, ConjuctionNumber.Length - 3)).Trim();
                     }
 
 
                 }
                 else if (PropertyName.ToUpper() == "Rloc".ToUpper())
                 {
-                    FirstFile = InputFile.Split('\r')[LineNumber].Substring(StartIndex, Length).Trim();
+                    FieldValue = InputFile.Split('\r')[LineNumber].Substring(StartIndex, Length).Trim();
                     // A locator shorter than six characters is read again with one more column, to
                     // allow for a shifted line.
-                    if (FirstFile.Length < 6)
+                    if (FieldValue.Length < 6)
                     {
-                        FirstFile = InputFile.Split('\r')[LineNumber].Substring(StartIndex, Length + 1).Trim();
+                        FieldValue = InputFile.Split('\r')[LineNumber].Substring(StartIndex, Length + 1).Trim();
                     }
                 }
                 else if (PropertyName.ToUpper() == "AirlineCode".ToUpper())
                 {
-                    FirstFile = InputFile.Split('\r')[LineNumber].Substring(StartIndex, Length).Trim();
+                    FieldValue = InputFile.Split('\r')[LineNumber].Substring(StartIndex, Length).Trim();
                 }
-                _FileName = FirstFile;
+                _FileName = FieldValue;
             }
             catch (Exception Ex)
             {

@@ -296,8 +296,8 @@ namespace DocumentGenerator
                             document.Add(new Paragraph(phraseCondContract));
                             document.Add(new Paragraph(" "));
 
-                            iTextSharp.text.Font noram = FontFactory.GetFont("COURIER", 10f, iTextSharp.text.Font.UNDERLINE, new iTextSharp.text.BaseColor(0, 0, 255));
-                            Anchor anchorURL = new Anchor(Setting.URL, noram);
+                            iTextSharp.text.Font linkFont = FontFactory.GetFont("COURIER", 10f, iTextSharp.text.Font.UNDERLINE, new iTextSharp.text.BaseColor(0, 0, 255));
+                            Anchor anchorURL = new Anchor(Setting.URL, linkFont);
                             anchorURL.Reference = Setting.URL;
                             document.Add(anchorURL);
                         }
@@ -584,8 +584,8 @@ namespace DocumentGenerator
                             // Setting.ViewTrip are replaced with the record locator and last name,
                             // for both the shown text and the link target.
                             string ViewTrip = Setting.ViewTrip.Replace("[PNR Record Locator]", Setting.UnconvertedRloc.ToString()).Replace("[Last Name]", Setting.UnconvertedLastName.ToString());
-                            iTextSharp.text.Font noram = FontFactory.GetFont("COURIER", 10f, iTextSharp.text.Font.UNDERLINE, new iTextSharp.text.BaseColor(0, 0, 255));
-                            Anchor anchorViewTrip = new Anchor(ViewTrip, noram);
+                            iTextSharp.text.Font linkFont = FontFactory.GetFont("COURIER", 10f, iTextSharp.text.Font.UNDERLINE, new iTextSharp.text.BaseColor(0, 0, 255));
+                            Anchor anchorViewTrip = new Anchor(ViewTrip, linkFont);
                             anchorViewTrip.Reference = ViewTrip;
                             document.Add(anchorViewTrip);
 
@@ -606,8 +606,8 @@ namespace DocumentGenerator
                             Phrase phraseCondContract = new Phrase("IATA Conditions of Contract and Other Important Notices.", new iTextSharp.text.Font(iTextSharp.text.Font.NORMAL, 10f, iTextSharp.text.Font.NORMAL));
                             document.Add(new Paragraph(phraseCondContract));
                             document.Add(new Paragraph(" "));
-                            iTextSharp.text.Font noram = FontFactory.GetFont("COURIER", 10f, iTextSharp.text.Font.UNDERLINE, new iTextSharp.text.BaseColor(0, 0, 255));
-                            Anchor anchorURL = new Anchor(Setting.URL, noram);
+                            iTextSharp.text.Font linkFont = FontFactory.GetFont("COURIER", 10f, iTextSharp.text.Font.UNDERLINE, new iTextSharp.text.BaseColor(0, 0, 255));
+                            Anchor anchorURL = new Anchor(Setting.URL, linkFont);
                             anchorURL.Reference = Setting.URL;
                             document.Add(anchorURL);
 
