@@ -214,12 +214,12 @@ namespace DocumentConverter {
                 cmdAudit.Text = DocumentGenerator.Setting.AuditCoupon.ToString();
                 cmbExchangeAuthorization.Text = DocumentGenerator.Setting.ExchangeAuthorization.ToString();
                 cmbRefund.Text = DocumentGenerator.Setting.Refund.ToString();
-                txtViewTrip.Text = DocumentGenerator.Setting.ViewTrip.ToString();
-                txtItineraryDirectory.Text = DocumentGenerator.Setting.UnconverterMIRDirectory.ToString();
+                txtViewTrip.Text = DocumentGenerator.Setting.ViewTrip;
+                txtItineraryDirectory.Text = DocumentGenerator.Setting.UnconverterMIRDirectory;
                 txtScanFrequency.Text = DocumentGenerator.Setting.DCDirectoryScanFrequency;
                 // The stored flag sets the check only when the box is enabled, that is when a logo
                 // path is stored.
-                chkPaxLogo.Checked = chkPaxLogo.Enabled && Convert.ToBoolean(DocumentGenerator.Setting._paxLogo.ToString().Trim());
+                chkPaxLogo.Checked = chkPaxLogo.Enabled && Convert.ToBoolean(DocumentGenerator.Setting._paxLogo.Trim());
 
             }
         }

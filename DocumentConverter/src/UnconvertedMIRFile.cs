@@ -48,7 +48,7 @@ namespace DocumentConverter
                     JobLogger logObj = new JobLogger();
                     if (logObj != null)
                     {
-                        logObj.LogJobs(tobeDeletedUnconverFile.Name.ToString(), Setting.ActionPerformed);
+                        logObj.LogJobs(tobeDeletedUnconverFile.Name, Setting.ActionPerformed);
                     }
                     rchUnconvertedTxtBox.Clear();
                     txtUnconvertedlbl.Text = "";
@@ -69,7 +69,7 @@ namespace DocumentConverter
             bool status = true;
             try
             {              
-                string keyStr = Convert.ToString(@"Software\Clients\Mail");
+                string keyStr = @"Software\Clients\Mail";
                 RegistryKey myKey = Registry.LocalMachine.OpenSubKey(keyStr);
 
                 // The Email button is enabled only when at least one mail client subkey is listed
@@ -209,7 +209,7 @@ namespace DocumentConverter
                         FileInfo fileName = new FileInfo(Setting.UnConvertedMIRfileName.ToString());
                         if (logObj != null)
                         {
-                            logObj.LogJobs(fileName.Name.ToString(), Setting.ActionPerformed);
+                            logObj.LogJobs(fileName.Name, Setting.ActionPerformed);
                         }
                         Setting.UnConvertedMIRFileStatus = true;
                         rchUnconvertedTxtBox.Clear();
@@ -299,7 +299,7 @@ namespace DocumentConverter
                             FileInfo fileName = new FileInfo(Setting.UnConvertedMIRfileName.ToString());
                             if (logObj != null)
                             {
-                                logObj.LogJobs(fileName.Name.ToString(), Setting.ActionPerformed);
+                                logObj.LogJobs(fileName.Name, Setting.ActionPerformed);
                             }
                             Setting.UnConvertedMIRFileStatus = true;
                             rchUnconvertedTxtBox.Clear();
@@ -325,7 +325,7 @@ namespace DocumentConverter
                             FileInfo fileName = new FileInfo(Setting.UnConvertedMIRfileName.ToString());
                             if (logObj != null)
                             {
-                                logObj.LogJobs(fileName.Name.ToString(), Setting.ActionPerformed);
+                                logObj.LogJobs(fileName.Name, Setting.ActionPerformed);
                             }
                             Setting.UnConvertedMIRFileStatus = true;
                             rchUnconvertedTxtBox.Clear();
@@ -350,7 +350,7 @@ namespace DocumentConverter
                             FileInfo fileName = new FileInfo(Setting.UnConvertedMIRfileName.ToString());
                             if (logObj != null)
                             {
-                                logObj.LogJobs(fileName.Name.ToString(), Setting.ActionPerformed);
+                                logObj.LogJobs(fileName.Name, Setting.ActionPerformed);
                             }
                             Setting.UnConvertedMIRFileStatus = true;
                             rchUnconvertedTxtBox.Clear();
@@ -465,17 +465,17 @@ namespace DocumentConverter
 
                         if (chkReqLogo.Checked)
                         {
-                            FileInfo logoInfo = new FileInfo(Setting.LogoPath.ToString());
+                            FileInfo logoInfo = new FileInfo(Setting.LogoPath);
                             // A missing logo file leaves the logo out; the mail is sent all the same.
                             if (logoInfo.Exists)
                             {
                                 mapi.AddAttachment(logoInfo.FullName);
                             }
-                            mapi.SendMailPopup("", inline.ToString());
+                            mapi.SendMailPopup("", inline);
                         }
                         else
                         {
-                            mapi.SendMailPopup("", inline.ToString());
+                            mapi.SendMailPopup("", inline);
                         }
 
                         // Move the file the directory in case of a mail.
@@ -485,7 +485,7 @@ namespace DocumentConverter
                         JobLogger logObj = new JobLogger();
                         if (logObj != null)
                         {
-                            logObj.LogJobs(fileName.Name.ToString(), Setting.ActionPerformed);
+                            logObj.LogJobs(fileName.Name, Setting.ActionPerformed);
                         }
 
                         Setting.UnConvertedMIRFileStatus = true;
@@ -503,7 +503,7 @@ namespace DocumentConverter
                             // The attachment is named after the record, cut at its first dot. For
                             // example, "AB12.X.MIR" with format PDF gives "AB12.PDF" in the
                             // settings folder. The copy overwrites any file of that name.
-                            loc = Setting.SettingPath + @"\" + fileName.Name.ToString().Trim().Split('.')[0].ToString().Trim() + "." + Setting.UnconvertedDocFormat;
+                            loc = Setting.SettingPath + @"\" + fileName.Name.Trim().Split('.')[0].Trim() + "." + Setting.UnconvertedDocFormat;
 
                             if (temp != "")
                             {
@@ -529,7 +529,7 @@ namespace DocumentConverter
                         JobLogger logObj = new JobLogger();
                         if (logObj != null)
                         {
-                            logObj.LogJobs(fileName.Name.ToString(), Setting.ActionPerformed);
+                            logObj.LogJobs(fileName.Name, Setting.ActionPerformed);
                         }
 
                         Setting.UnConvertedMIRFileStatus = true;
@@ -571,7 +571,7 @@ namespace DocumentConverter
             #region Logo
             // The logo option is offered only when a logo path is configured and the format is not
             // TXT. Otherwise it is unchecked and disabled.
-            if (Setting.LogoPath.ToString() == string.Empty)
+            if (Setting.LogoPath == string.Empty)
             {
                 chkReqLogo.Checked = false;
                 chkReqLogo.Enabled = false;
@@ -594,7 +594,7 @@ namespace DocumentConverter
         {
             try
             {
-                string keyName = Convert.ToString(@"Software\Adobe\Acrobat Reader");
+                string keyName = @"Software\Adobe\Acrobat Reader";
                 RegistryKey regKey = null;
                 string[] subKeyNames;
                 string subKeyName = string.Empty;
@@ -606,7 +606,7 @@ namespace DocumentConverter
               // Installer\Path value. That path must end with a backslash, because
               // "Reader\AcroRd32.exe" is appended to it directly.
               subKeyName =   Registry.LocalMachine.OpenSubKey(keyName + "\\" + subKeyNames[0]).OpenSubKey("Installer").GetValue("Path").ToString();
-              FileInfo acroRedInfo = new FileInfo(subKeyName.ToString() + @"Reader\AcroRd32.exe");
+              FileInfo acroRedInfo = new FileInfo(subKeyName + @"Reader\AcroRd32.exe");
               if (acroRedInfo.Exists)
               {
                   Process process = new Process();
@@ -615,7 +615,7 @@ namespace DocumentConverter
                   string printFilePath = filePath;
 
                   // Full path to AcroRD32.
-                  process.StartInfo.FileName = acroRedInfo.FullName.ToString();
+                  process.StartInfo.FileName = acroRedInfo.FullName;
                   // AcroRd32 /p prints the file. The printer name comes from the PrinterSettings
                   // of the form's printDialog1 field.
                   process.StartInfo.Arguments = @"/p" + "\"" + printFilePath + "\"" + " " + "\"" + printerName + "\"";
@@ -670,13 +670,13 @@ namespace DocumentConverter
             // The mode test ignores case and depends on ActionPerformed, so callers set
             // ActionPerformed and save the settings before calling. Inline email always converts
             // to TXT whatever format is chosen; every other action uses UnconvertedDocFormat.
-            if ((Setting.UnconvertedEmail.ToUpper().ToString() == "Inline".ToUpper().ToString()) && (Setting.ActionPerformed.ToString() == "Email"))
+            if ((Setting.UnconvertedEmail.ToUpper() == "Inline".ToUpper()) && (Setting.ActionPerformed.ToString() == "Email"))
             {
               convertObj = ConversionFactory.GetInstance(EnumDocumentConverter.FileFormat.TXT) as DocumentConversion;
             }
             else
             {
-                convertObj = (ConversionFactory.GetInstance(Setting.UnconvertedDocFormat) as DocumentConversion);
+                convertObj = ConversionFactory.GetInstance(Setting.UnconvertedDocFormat) as DocumentConversion;
             }
             byte[] convertedData = null;
             // The callers do not use the returned bytes. They read TEMP.<format> under
@@ -693,7 +693,7 @@ namespace DocumentConverter
             {
                 FileInfo fileName = new FileInfo(Setting.UnConvertedMIRfileName.ToString());
                 txtUnconvertedlbl.Visible = true;
-                txtUnconvertedlbl.Text = "Document converter could not convert  " + fileName.Name.ToString().Trim() + ". Please use this form to perform further action.";
+                txtUnconvertedlbl.Text = "Document converter could not convert  " + fileName.Name.Trim() + ". Please use this form to perform further action.";
 
                 // The gate is closed only after the whole file has been read and shown. Any
                 // failure in this block is swallowed and leaves the flag as it was.
@@ -863,10 +863,10 @@ namespace DocumentConverter
                 // cmbDocFormat_SelectedValueChanged, which applies the same logo rule as below.
                 cmbDocFormat.Text = Setting.UnconvertedDocFormat.ToString();
                 cmbEmail.Text = Setting.UnconvertedEmail;
-                chkIataUrl.Checked = Convert.ToBoolean(Setting.UnconvertedURL.ToString().Trim());
+                chkIataUrl.Checked = Convert.ToBoolean(Setting.UnconvertedURL.Trim());
 
                 #region Logo
-                if (Setting.LogoPath.ToString() == string.Empty)
+                if (Setting.LogoPath == string.Empty)
                 {
                     chkReqLogo.Enabled = false;
                     chkReqLogo.Checked = false;
@@ -883,12 +883,12 @@ namespace DocumentConverter
                         // The saved logo choice is restored only when the box is enabled. With no
                         // logo path, or with TXT, it is forced off.
                         chkReqLogo.Enabled = true;
-                        chkReqLogo.Checked = Convert.ToBoolean(Setting.UnconvertedReqLogo.ToString().Trim());
+                        chkReqLogo.Checked = Convert.ToBoolean(Setting.UnconvertedReqLogo.Trim());
                     }
                 }
                 #endregion
 
-                chkViewLink.Checked = Convert.ToBoolean(Setting.UnconvertedViewTrip.ToString().Trim());
+                chkViewLink.Checked = Convert.ToBoolean(Setting.UnconvertedViewTrip.Trim());
 
                 // The PNR and last name always start empty, whatever was saved.
                 if (chkViewLink.Checked)
