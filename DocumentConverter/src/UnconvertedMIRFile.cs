@@ -597,7 +597,7 @@ namespace DocumentConverter
                 string keyName = @"Software\Adobe\Acrobat Reader";
                 RegistryKey regKey = null;
                 string[] subKeyNames;
-                string subKeyName = string.Empty;
+                string installPath = string.Empty;
 
                 regKey = Registry.LocalMachine.OpenSubKey(keyName);
                 subKeyNames = regKey.GetSubKeyNames();
@@ -605,8 +605,8 @@ namespace DocumentConverter
               // This takes the first subkey listed under the reader key and reads its
               // Installer\Path value. That path must end with a backslash, because
               // "Reader\AcroRd32.exe" is appended to it directly.
-              subKeyName =   Registry.LocalMachine.OpenSubKey(keyName + "\\" + subKeyNames[0]).OpenSubKey("Installer").GetValue("Path").ToString();
-              FileInfo acroRedInfo = new FileInfo(subKeyName + @"Reader\AcroRd32.exe");
+              installPath =   Registry.LocalMachine.OpenSubKey(keyName + "\\" + subKeyNames[0]).OpenSubKey("Installer").GetValue("Path").ToString();
+              FileInfo acroRedInfo = new FileInfo(installPath + @"Reader\AcroRd32.exe");
               if (acroRedInfo.Exists)
               {
                   Process process = new Process();
